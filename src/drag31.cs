@@ -1,0 +1,113 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Cord-pull mini-game: ten full pulls reveal the finished state and, 3 seconds later, the next
+/// button.
+/// </summary>
+[Serializable]
+public class drag31 : MonoBehaviour
+{
+	public Camera cam;
+
+	public Transform button;
+
+	public Transform silkafter;
+
+	public GameObject wink;
+
+	public int count;
+
+	public bool silkcheck;
+
+	public float timecount;
+
+	public GameObject nextbutton;
+
+	public Transform first;
+
+	public bool check;
+
+	public AudioSource source;
+
+	public AudioClip button_sound;
+
+	public drag31()
+	{
+	}
+
+	public virtual void Start()
+	{
+		first.position = button.position;
+		wink.gameObject.SetActive(false);
+		((Component)silkafter).gameObject.SetActive(false);
+		nextbutton.gameObject.SetActive(false);
+		((Component)source).GetComponent(typeof(AudioSource));
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		RaycastHit hitInfo = default(RaycastHit);
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+			check = true;
+		if (Input.GetMouseButtonUp(0))
+		{
+			// Releasing anywhere lets go of the cord and returns it to its rest position.
+			button.position = first.position;
+			check = false;
+		}
+		if (check == flag && count < 10)
+		{
+			Vector3 mousePosition = Input.mousePosition;
+			float y = cam.ScreenToWorldPoint(mousePosition).y;
+			Vector3 position = button.position;
+			float num = y;
+			position.y = num;
+			button.position = position;
+			// Keep the handle's y between −0.5 and 2.
+			if (!(button.position.y <= 2f))
+			{
+				int num2 = 2;
+				Vector3 position2 = button.position;
+				float num3 = num2;
+				position2.y = num3;
+				button.position = position2;
+			}
+			if (!(button.position.y >= -0.5f))
+			{
+				float num4 = -0.5f;
+				Vector3 position3 = button.position;
+				float num5 = num4;
+				position3.y = num5;
+				button.position = position3;
+			}
+			// One pull means rising above 1.5 and then dropping below 0; silkcheck stops a small
+			// jiggle near 0 from counting twice.
+			if (!(button.position.y <= 1.5f))
+				silkcheck = true;
+			if (!(button.position.y >= 0f) && silkcheck == flag)
+			{
+				if (PlayerPrefs.GetInt("sfx") == 1)
+				{
+					source.PlayOneShot(button_sound, (float)1);
+				}
+				count++;
+				silkcheck = false;
+				Debug.Log((object)RuntimeServices.op_Addition("count = ", (object)count));
+			}
+		}
+		// Once count reaches 10 dragging stops, and the handle is held at rest every frame.
+		if (count >= 10)
+		{
+			button.position = first.position;
+			((Component)silkafter).gameObject.SetActive(true);
+			wink.gameObject.SetActive(true);
+			timecount += Time.deltaTime;
+			if (!(timecount < 3f))
+				nextbutton.gameObject.SetActive(true);
+		}
+	}
+}

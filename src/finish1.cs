@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Finish button of the first game; sets "menu" to 2 and returns to Menu.
+/// </summary>
+[Serializable]
+public class finish1 : MonoBehaviour
+{
+	public GameObject loading;
+
+	public AudioSource source;
+
+	public AudioClip button_sound;
+
+	public finish1()
+	{
+	}
+
+	public virtual void Start()
+	{
+		((Component)source).GetComponent(typeof(AudioSource));
+	}
+
+	public virtual void Update()
+	{
+		RaycastHit hitInfo = default(RaycastHit);
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		{
+			if (PlayerPrefs.GetInt("sfx") == 1)
+			{
+				source.PlayOneShot(button_sound, (float)1);
+			}
+			// The loading screen is shown before LoadLevel so that it covers the scene change.
+			loading.gameObject.SetActive(true);
+			PlayerPrefs.SetInt("menu", 2);
+			Application.LoadLevel("Menu");
+		}
+	}
+}

@@ -1,0 +1,40 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Finish button that moves straight on to the "gameplay3-2" scene.
+/// </summary>
+[Serializable]
+public class finish31 : MonoBehaviour
+{
+	public GameObject loading;
+
+	public AudioSource source;
+
+	public AudioClip button_sound;
+
+	public finish31()
+	{
+	}
+
+	public virtual void Start()
+	{
+		((Component)source).GetComponent(typeof(AudioSource));
+	}
+
+	public virtual void Update()
+	{
+		RaycastHit hitInfo = default(RaycastHit);
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		{
+			if (PlayerPrefs.GetInt("sfx") == 1)
+			{
+				source.PlayOneShot(button_sound, (float)1);
+			}
+			// The loading overlay is shown first so it is visible during the load.
+			loading.gameObject.SetActive(true);
+			Application.LoadLevel("gameplay3-2");
+		}
+	}
+}

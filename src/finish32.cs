@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Finish button that sets "menu" to 4 and returns to Menu.
+/// </summary>
+[Serializable]
+public class finish32 : MonoBehaviour
+{
+	public GameObject loading;
+
+	public AudioSource source;
+
+	public AudioClip button_sound;
+
+	public finish32()
+	{
+	}
+
+	public virtual void Start()
+	{
+		((Component)source).GetComponent(typeof(AudioSource));
+	}
+
+	public virtual void Update()
+	{
+		RaycastHit hitInfo = default(RaycastHit);
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		{
+			if (PlayerPrefs.GetInt("sfx") == 1)
+			{
+				source.PlayOneShot(button_sound, (float)1);
+			}
+			loading.gameObject.SetActive(true);
+			// Menu reads this value on load to choose which state to open in.
+			PlayerPrefs.SetInt("menu", 4);
+			Application.LoadLevel("Menu");
+		}
+	}
+}

@@ -1,0 +1,100 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Draggable item that adds to "score1" once when dropped inside the target circle.
+/// </summary>
+[Serializable]
+public class formade : MonoBehaviour
+{
+	public Camera cam;
+
+	public Transform button;
+
+	public float timecount;
+
+	public Transform first;
+
+	public bool check;
+
+	public bool check2;
+
+	public GameObject a;
+
+	public Animator formadeanim;
+
+	public AudioSource source;
+
+	public AudioClip button_sound;
+
+	public formade()
+	{
+	}
+
+	public virtual void Start()
+	{
+		first.position = button.position;
+		formadeanim = (Animator)a.gameObject.GetComponent("Animator");
+		((Component)source).GetComponent(typeof(AudioSource));
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		RaycastHit hitInfo = default(RaycastHit);
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f))
+		{
+			// "check1" lets only one drag start at a time; it is cleared here and set back on
+			// release.
+			if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("check1") == 1)
+			{
+				if (PlayerPrefs.GetInt("sfx") == 1)
+				{
+					source.PlayOneShot(button_sound, (float)1);
+				}
+				PlayerPrefs.SetInt("check1", 0);
+				check = true;
+			}
+			if (Input.GetMouseButtonUp(0))
+			{
+				// The target circle has radius 3 and centre (−2.1, −0.21); check2 means only the
+				// first valid drop scores.
+				if (!((button.position.x + 2.1f) * (button.position.x + 2.1f) + (button.position.y + 0.21f) * (button.position.y + 0.21f) > 9f) && !check2)
+				{
+					formadeanim.SetTrigger("powder");
+					// Lower "worm_growth" gives more points: 1 or less adds 40, 2 or 3 adds 30,
+					// and 4 or more adds 20.
+					if (PlayerPrefs.GetInt("worm_growth") <= 1)
+						PlayerPrefs.SetInt("score1", PlayerPrefs.GetInt("score1") + 40);
+					else if (PlayerPrefs.GetInt("worm_growth") >= 2 && PlayerPrefs.GetInt("worm_growth") <= 3)
+						PlayerPrefs.SetInt("score1", PlayerPrefs.GetInt("score1") + 30);
+					else if (PlayerPrefs.GetInt("worm_growth") >= 4)
+						PlayerPrefs.SetInt("score1", PlayerPrefs.GetInt("score1") + 20);
+					check2 = true;
+				}
+				// The item always returns to its start, whether or not the drop scored.
+				button.position = first.position;
+				Debug.Log((object)RuntimeServices.op_Addition("score1 = ", (object)PlayerPrefs.GetInt("score1")));
+				check = false;
+				PlayerPrefs.SetInt("check1", 1);
+			}
+		}
+		if (check == flag)
+		{
+			Vector3 mousePosition = Input.mousePosition;
+			Vector3 vector = cam.ScreenToWorldPoint(mousePosition);
+			float x = vector.x;
+			Vector3 position = button.position;
+			float num = x;
+			position.x = num;
+			button.position = position;
+			float y = vector.y;
+			Vector3 position2 = button.position;
+			float num2 = y;
+			position2.y = num2;
+			button.position = position2;
+		}
+	}
+}

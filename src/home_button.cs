@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class home_button : MonoBehaviour
+{
+	public GameObject loading;
+
+	public AudioSource source;
+
+	public AudioClip button_sound;
+
+	/// <summary>
+	/// Home button that returns to Menu.
+	/// </summary>
+	public home_button()
+	{
+	}
+
+	public virtual void Start()
+	{
+		((Component)source).GetComponent(typeof(AudioSource));
+	}
+
+	public virtual void Update()
+	{
+		RaycastHit hitInfo = default(RaycastHit);
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		{
+			if (PlayerPrefs.GetInt("sfx") == 1)
+			{
+				source.PlayOneShot(button_sound, (float)1);
+			}
+			// timeScale is reset to 1 first, so a paused or sped-up game does not carry over into
+			// Menu.
+			Time.timeScale = (float)1;
+			loading.gameObject.SetActive(true);
+			Application.LoadLevel("Menu");
+		}
+	}
+}

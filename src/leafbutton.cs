@@ -1,0 +1,94 @@
+using UnityEngine;
+
+[System.Serializable]
+public class leafbutton : MonoBehaviour {
+
+    // main camera
+    public Camera cam;
+
+    public Transform button;
+    public Transform first;
+    public int score;
+
+    // Use this for initialization
+    void Start () {
+        // Moves the home marker to the button's starting x and y, keeping the marker's own z, so
+        // the button can be snapped back here after a drop.
+        float b = button.position.x;
+        Vector3 v1 = first.position;
+        v1.x = b;
+        first.position = v1;
+        float c = button.position.y;
+        Vector3 v3 = first.position;
+        v3.y = c;
+        first.position = v3;
+    }
+
+    // Update is called once per frame
+    void Update () {
+
+        RaycastHit hit;
+        Ray ray_out = Camera.main.ScreenPointToRay (Input.mousePosition);
+
+        if (GetComponent<Collider>().Raycast (ray_out, out hit, 100.0f)) {
+
+            // Click down
+            if (Input.GetMouseButtonDown (0))
+                PlayerPrefs.SetInt("button",1);
+
+            // Hold
+            if (Input.GetMouseButton (0) && PlayerPrefs.GetInt("button")==1) {
+                // Dragging follows the pointer only while it stays over the collider; a fast move
+                // off the button stops the drag.
+                Vector3 v = Input.mousePosition;
+                Vector3 v1 = cam.ScreenToWorldPoint(v);
+            	Debug.Log(string.Empty+v1);
+                float b = v1.x;
+                Vector3 v2 = button.position;
+                v2.x = b;
+                button.position = v2;
+                float c = v1.y;
+                Vector3 v3 = button.position;
+                v3.y = c;
+                button.position = v3;
+            }
+
+            // Click up
+            if (Input.GetMouseButtonUp (0)) {
+                Debug.Log("released");
+				// Drop right of x = 5 scores 3, grows the worm by one and sets phase 2; left of 5
+				// scores 1. Exactly x = 5 scores nothing and leaves the button where dropped.
+				if(button.position.x > 5){
+								score += 3;
+                    			// worm
+								PlayerPrefs.SetInt("worm_growth",PlayerPrefs.GetInt("worm_growth")+1);
+								Debug.Log("worm_growth = "+PlayerPrefs.GetInt("worm_growth"));
+								Debug.Log("worm_hungry = "+PlayerPrefs.GetInt("worm_hungry"));
+								Debug.Log("worm_phase = "+PlayerPrefs.GetInt("worm_phase"));
+								// Phase 2 starts the leaf-eating delay in main1.
+								PlayerPrefs.SetInt("worm_phase",2);
+
+								float b = first.position.x;
+								Vector3 v2 = button.position;
+								v2.x = b;
+								button.position = v2;
+								float c = first.position.y;
+								Vector3 v3 = button.position;
+								v3.y = c;
+								button.position = v3;
+						}else if(button.position.x < 5){
+                    			score += 1;
+								float b = first.position.x;
+								Vector3 v2 = button.position;
+								v2.x = b;
+								button.position = v2;
+								float c = first.position.y;
+								Vector3 v3 = button.position;
+								v3.y = c;
+								button.position = v3;
+						}
+				Debug.Log(string.Empty+score);
+        }
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using UnityEngine;
+
+[System.Serializable]
+public class leafbuttonS11 : MonoBehaviour {
+	
+	// main camera
+	public Camera cam;
+	
+	public Transform button;
+	public Transform first;
+	public bool check;
+	public GameObject leafs1;
+	public GameObject leafs2;
+	public GameObject leafs3;
+	public GameObject leafs4;
+	
+	// Sounds
+	public AudioSource source;
+	public AudioClip button_sound;
+	
+	// Use this for initialization
+	void Start () {
+		first.position = button.position;
+		PlayerPrefs.SetInt ("check1", 1);
+		source.GetComponent<AudioSource>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		RaycastHit hit;
+		Ray ray_out = Camera.main.ScreenPointToRay (Input.mousePosition);
+		
+		if (GetComponent<Collider>().Raycast (ray_out, out hit, 100.0f)) {
+			
+			// Click
+			if (Input.GetMouseButtonDown (0) && PlayerPrefs.GetInt ("check1") == 1) {
+				
+				if (PlayerPrefs.GetInt("sfx") == 1) source.PlayOneShot(button_sound, 1f);
+				
+				PlayerPrefs.SetInt ("check1", 0);
+				check = true;
+			}
+			
+			// Click up
+			if (Input.GetMouseButtonUp (0)) {
+				
+				// Same drop zone: within 3 units of (-2.1, -0.21) and only in phase 1.
+				if (Mathf.Sqrt ((button.position.x + 2.1f) * (button.position.x + 2.1f) + (button.position.y + 0.21f) * (button.position.y + 0.21f)) <= 3  && 
+				    PlayerPrefs.GetInt("worm_phase") == 1) {
+					leafs1.gameObject.SetActive (true);
+					leafs2.gameObject.SetActive (true);
+					leafs3.gameObject.SetActive (true);
+					leafs4.gameObject.SetActive (true);
+					main1.timecount = 0;
+					// Small leaves score 10 only for growth 1 or less, otherwise 5.
+					if (PlayerPrefs.GetInt ("worm_growth") <= 1)
+						PlayerPrefs.SetInt ("score1", PlayerPrefs.GetInt ("score1") + 10);
+					else
+						PlayerPrefs.SetInt ("score1", PlayerPrefs.GetInt ("score1") + 5);
+					PlayerPrefs.SetInt ("worm_phase", 2);
+				}
+				// Any release over the leaf snaps it home and frees the check1 lock below.
+				button.position = first.position;
+				
+				Debug.Log("score1 = " + PlayerPrefs.GetInt("score1"));
+				check = false;
+				PlayerPrefs.SetInt ("check1", 1);
+			}
+		}
+		
+		// Click down
+		if(check == true) {
+			Vector3 v = Input.mousePosition;
+			Vector3 v1 = cam.ScreenToWorldPoint(v);
+			float b = v1.x;
+			Vector3 v2 = button.position;
+			v2.x = b;
+			button.position = v2;
+			float c = v1.y;
+			Vector3 v3 = button.position;
+			v3.y = c;
+			button.position = v3;
+		}
+	}
+}
