@@ -361,8 +361,7 @@ public class tutorial1 : MonoBehaviour
 			text6.gameObject.SetActive(false);
 			text7.gameObject.SetActive(true);
 		}
-		// Medium leaves vanish at 2, 5 and 8 s; at 8.5 s the counter goes straight to 18, skipping
-		// the step-17 tap wait.
+		// Medium leaves vanish at 2, 5 and 8 s; at 8.5 s step 17 waits for a tap.
 		if (tutorial == 16)
 		{
 			arrow9.gameObject.SetActive(false);
@@ -381,7 +380,7 @@ public class tutorial1 : MonoBehaviour
 			}
 			if (!(timecount < 8.5f))
 			{
-				tutorial = 18;
+				tutorial = 17;
 				timecount = 0;
 			}
 		}

@@ -26,8 +26,8 @@ public class tutorial_left32  : MonoBehaviour
 	
 	
 	public virtual void  Update () {
-		// Blocked while okbutton32.check is true.
-		if (this.GetComponent<Collider>().Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out RaycastHit hit, 100) && Input.GetMouseButtonDown(0) && okbutton32.check == false && tutorial32.tutorial == 4)
+		// Blocked while tutorial_ok32.check is true.
+		if (this.GetComponent<Collider>().Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out RaycastHit hit, 100) && Input.GetMouseButtonDown(0) && tutorial_ok32.check == false && tutorial32.tutorial == 4)
 		{
 			//audio
 			source.PlayOneShot(button_sound);

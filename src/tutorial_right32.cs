@@ -29,7 +29,7 @@ public class tutorial_right32 : MonoBehaviour{
 		RaycastHit hit = new RaycastHit();
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		
-		if (GetComponent<Collider>().Raycast (ray, out hit, 100) && Input.GetMouseButtonDown(0) &&  !okbutton32.check && tutorial32.tutorial == 4){
+		if (GetComponent<Collider>().Raycast (ray, out hit, 100) && Input.GetMouseButtonDown(0) &&  !tutorial_ok32.check && tutorial32.tutorial == 4){
 			 // 클릭시 바꾸며 킬 대상 넣어주기
 			source.PlayOneShot(button_sound);
 			buttonanim.SetTrigger("rightclick");
