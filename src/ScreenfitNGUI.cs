@@ -14,9 +14,9 @@ public Camera nGUIcam;
 	// Update is called once per frame
 	public void Update () {
 	
-		// Fixes the visible width at 14 world units. On a 1920 by 1080 screen: 14 * 1080 / 1920 *
-		// 0.5 = 7.875. The multiply runs first on ints, so the height ratio is truncated.
-		nGUIcam.orthographicSize = 14 * Screen.height/ Screen.width* 0.5f;
+		// Fixes the visible width at 14 world units, as screenfit does. On a 1920 by 1080 screen:
+		// 14 * 1080 / 1920 * 0.5 = 3.94.
+		nGUIcam.orthographicSize = 14f * Screen.height/ Screen.width* 0.5f;
 	
 	}
 }

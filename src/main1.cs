@@ -46,8 +46,7 @@ public class main1 : MonoBehaviour {
 
 	public GameObject net;
 	/// <summary>
-	/// Static and shared with the leaf buttons, which reset it to 0 on a feed; it is not reset in
-	/// Start, so it carries over a scene reload.
+	/// Static and shared with the leaf buttons, which reset it to 0 on a feed; Start resets it too.
 	/// </summary>
 	public static float timecount;
 	public float timecountdead;
@@ -95,6 +94,7 @@ public class main1 : MonoBehaviour {
 		leafm3.gameObject.SetActive(false);
 		net.gameObject.SetActive(false);
 		dead = false;
+		timecount = 0;
 
 		finish.gameObject.SetActive(false);
 		loading.gameObject.SetActive(false);
@@ -219,8 +219,8 @@ public class main1 : MonoBehaviour {
 		else if(PlayerPrefs.GetInt("worm_phase") == 3){
 			timecount += Time.deltaTime;
 			if(timecount >= 3){
-	            // Under 7 droppings queues up to 3 more; 7 or more kills the worm. The growth
-	            // bands here differ from the sprite bands above.
+	            // Under 7 droppings queues up to 3 more; 7 or more kills the worm, in the sprite's
+	            // growth band.
 	            if (PlayerPrefs.GetInt("dirty") < 7)
 	            {
 	                j = 1;
@@ -228,15 +228,15 @@ public class main1 : MonoBehaviour {
 	            }
 	            else if (PlayerPrefs.GetInt("dirty") >= 7)
 	                {
-						if(PlayerPrefs.GetInt("worm_growth")  <= 2){
+						if(PlayerPrefs.GetInt("worm_growth")  <= 1){
 								worm1.gameObject.SetActive(false);
 								wormdead1.gameObject.SetActive(true);
 						}
-						else if(3 <= PlayerPrefs.GetInt("worm_growth") && PlayerPrefs.GetInt("worm_growth") <= 5){
+						else if(2 <= PlayerPrefs.GetInt("worm_growth") && PlayerPrefs.GetInt("worm_growth") <= 3){
 								worm2.gameObject.SetActive(false);
 								wormdead2.gameObject.SetActive(true);
 						}
-						else if(6 <= PlayerPrefs.GetInt("worm_growth") && PlayerPrefs.GetInt("worm_growth") <= 8){
+						else if(4 <= PlayerPrefs.GetInt("worm_growth")){
 								worm3.gameObject.SetActive(false);
 								wormdead3.gameObject.SetActive(true);
 						}

@@ -31,6 +31,7 @@ public class main24 : MonoBehaviour
 	public virtual void Start()
 	{
 		bg02.gameObject.SetActive(false);
+		check = false;
 		((Component)source).GetComponent(typeof(AudioSource));
 	}
 

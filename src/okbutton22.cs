@@ -14,6 +14,7 @@ public class okbutton22 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		next.gameObject.SetActive (false);
+		check = false;
 		source.GetComponent (typeof(AudioSource));
 	}
 	
@@ -23,7 +24,6 @@ public class okbutton22 : MonoBehaviour {
 		Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 		if (GetComponent<Collider> ().Raycast (ray, out hit, 100.0f)) {
 			// The static check makes confirmation happen only once; it also blocks rightbutton22.
-			// Being static, it is not reset when the scene reloads.
 			if(Input.GetMouseButtonDown(0) && !check){
 				if (PlayerPrefs.GetInt("sfx") == 1)
 					source.PlayOneShot(button_sound, 1); //Plays your sound

@@ -15,6 +15,7 @@ public class okbutton32 : MonoBehaviour {
 	void Start () {
 		finish.gameObject.SetActive (false);
 		loading.gameObject.SetActive (false);
+		check = false;
 		source.GetComponent (typeof(AudioSource));
 	}
 	
@@ -40,8 +41,7 @@ public class okbutton32 : MonoBehaviour {
 					PlayerPrefs.SetInt ("color", 4);
 				if (i %5 == 4)
 					PlayerPrefs.SetInt ("color", 5);
-				// The static lock stops further picks; it is not cleared when the scene loads
-				// again.
+				// The static lock stops further picks until the scene starts again.
 				check = true;
 				finish.gameObject.SetActive(true);
 			}

@@ -10,6 +10,7 @@ public class play41 : MonoBehaviour {
 	public AudioClip button_sound; //Assign button click sound to "button_sound"
 	// Use this for initialization
 	void Start () {
+		play = false;
 		source.GetComponent (typeof(AudioSource));
 	}
 	
@@ -20,8 +21,7 @@ public class play41 : MonoBehaviour {
 			if (Input.GetMouseButtonDown(0)){
 				if (PlayerPrefs.GetInt("sfx") == 1)
 					source.PlayOneShot(button_sound, 1); //Plays your sound
-				// play is static, so it stays true when the scene reloads unless it is reset
-				// elsewhere.
+				// play is static; Start clears it when the scene loads again.
 				play = true;
 				// Hiding the button stops any further clicks on it.
 				button.gameObject.SetActive(false);
