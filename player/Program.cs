@@ -227,7 +227,7 @@ static class Program
 			Type type = field.FieldType;
 			GameObject o;
 			if (fields.TryGetValue(field.Name, out string name))
-				o = name == "." ? script.gameObject : objects.Find(x => x.name == name) ?? Make(name, true);
+				o = name == "." ? script.gameObject : Named(name);
 			else if (type == typeof(Camera))
 			{
 				field.SetValue(script, Camera.main);
@@ -243,9 +243,15 @@ static class Program
 			else if (field.Name == "first")
 				o = Make("first", false);
 			else
-				o = objects.Find(x => x.name == field.Name) ?? Make(field.Name, true);
+				o = Named(field.Name);
 			field.SetValue(script, type == typeof(GameObject) ? o : o.GetComponent(type) ?? o.AddComponent(type));
 		}
+	}
+
+	// The scene's object of that name, made on first use and shared by every script of the scene.
+	static GameObject Named(string name)
+	{
+		return objects.Find(x => x.name == name) ?? Make(name, true);
 	}
 
 	static GameObject Make(string name, bool listed)
