@@ -33,7 +33,7 @@ static class Program
 		("gameplay2-4", "main24@startbutton, main242, finish24@finishbutton, final24"),
 		("gameplay3-1", "main31, Base31Button(button=.), SodaButton31(button=.), SoapButton31(button=.), drag31(button=.), finish31@nextbutton"),
 		("gameplay3-2", "main32, leftbutton32(button=.), rightbutton32(button=.), okbutton32, balloon32, finish32@finish"),
-		("gameplay4", "main4, play41@button, button41, sound4, okay4@result01, ScreenfitNGUI"),
+		("gameplay4", "main4, play41@button, button41, sound4, finish4@result01, ScreenfitNGUI"),
 		("final", "final, final_button, fbbutton, ScreenfitNGUI"),
 	};
 

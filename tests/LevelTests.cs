@@ -169,7 +169,7 @@ public class LevelTests
 	{
 		string beats = "wait 8.3; wait 2.8; click button41; wait 3.76; click button41; wait 3.16; click button41; wait 3; click button41; wait 8.92; click button41; "
 			+ string.Concat(Enumerable.Repeat("wait 3.76; click button41; ", 4));
-		string output = Player.Run("click button; load gameplay4; wait 10; show; click button; " + beats + "wait 4; show; prefs; click result01", "bgm = 1\ncolor = 2\n", "gameplay4");
+		string output = Player.Run("click button; load gameplay4; wait 10; show; click button; " + beats + "wait 4; show; prefs; click result01", "bgm = 1\ncolor = 2\nsfx = 1\n", "gameplay4");
 		string again = output.Substring(output.LastIndexOf("scene gameplay4"));
 		Assert.DoesNotContain("stop button41", again.Substring(0, again.IndexOf("main4 -6.5 3.5")));
 		Assert.Contains("stop button41", again);
@@ -177,7 +177,7 @@ public class LevelTests
 		Assert.DoesNotContain("bg01", again);
 		Assert.Contains("Perfect_L 0 0\nlabel: 7\nCool_L 0 0\nlabel: 1\nBad_L 0 0\nlabel: 1\nMiss_L 0 0\nlabel: 1", again);
 		Assert.Contains("score4 = 80", again);
-		Assert.Contains("scene final", again);
+		Assert.Contains("sound button_sound\nscene final", again);
 	}
 
 	[Fact]
