@@ -18,8 +18,7 @@ public class intro : MonoBehaviour
 	public GameObject loading;
 
 	/// <summary>
-	/// Because timecount is static, it is not reset when the scene reloads, so a second visit may
-	/// skip straight to the end state.
+	/// Static, so intro_skip can move it on; Start resets it when the scene loads again.
 	/// </summary>
 	[NonSerialized]
 	public static float timecount;
@@ -37,6 +36,7 @@ public class intro : MonoBehaviour
 		B.gameObject.SetActive(false);
 		button.gameObject.SetActive(false);
 		loading.gameObject.SetActive(false);
+		timecount = 0;
 		// Entering the intro sets "tutorial" to 1.
 		PlayerPrefs.SetInt("tutorial", 1);
 		AudioSource component = ((Component)this).GetComponent<AudioSource>();

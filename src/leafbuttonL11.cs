@@ -49,10 +49,10 @@ public class leafbuttonL11 : MonoBehaviour {
             // Click up
             if (Input.GetMouseButtonUp (0)) {
 
-				// Drop counts only within 3 units of (-2.1, -0.21) and only in phase 1. Example:
-				// dropped at (0, 0) gives sqrt(4.41 + 0.0441) ≈ 2.11, inside.
+				// Drop counts only within 3 units of (-2.1, -0.21), in phase 1, while the worm lives.
+				// Example: dropped at (0, 0) gives sqrt(4.41 + 0.0441) ≈ 2.11, inside.
 				if (Mathf.Sqrt ((button.position.x + 2.1f) * (button.position.x + 2.1f) + (button.position.y + 0.21f) * (button.position.y + 0.21f)) <= 3  && 
-                    PlayerPrefs.GetInt("worm_phase") == 1) {
+                    PlayerPrefs.GetInt("worm_phase") == 1 && main1.dead == false) {
 					leafl1.gameObject.SetActive (true);
 					leafl2.gameObject.SetActive (true);
 					leafl3.gameObject.SetActive (true);

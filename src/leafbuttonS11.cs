@@ -45,9 +45,9 @@ public class leafbuttonS11 : MonoBehaviour {
 			// Click up
 			if (Input.GetMouseButtonUp (0)) {
 				
-				// Same drop zone: within 3 units of (-2.1, -0.21) and only in phase 1.
+				// Same drop zone: within 3 units of (-2.1, -0.21), in phase 1, while the worm lives.
 				if (Mathf.Sqrt ((button.position.x + 2.1f) * (button.position.x + 2.1f) + (button.position.y + 0.21f) * (button.position.y + 0.21f)) <= 3  && 
-				    PlayerPrefs.GetInt("worm_phase") == 1) {
+				    PlayerPrefs.GetInt("worm_phase") == 1 && main1.dead == false) {
 					leafs1.gameObject.SetActive (true);
 					leafs2.gameObject.SetActive (true);
 					leafs3.gameObject.SetActive (true);

@@ -243,8 +243,9 @@ public class main1 : MonoBehaviour {
 						Debug.Log ("Game Over");
                         dead = true;
                 }
-                // Returns to phase 0 whether or not the worm died.
-                PlayerPrefs.SetInt("worm_phase",0);
+                // Returns to phase 0 while the worm lives; a dead worm stays in phase 3.
+                if (dead == false)
+                    PlayerPrefs.SetInt("worm_phase",0);
 				timecount = 0;
 			}
 		}

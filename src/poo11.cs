@@ -21,9 +21,8 @@ public class poo11 : MonoBehaviour {
 		RaycastHit hit;
 		Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 		if (GetComponent<Collider> ().Raycast (ray, out hit, 100.0f)) {
-			// Clicks count only while "poo01" is 1. Nothing here clears that key, so each click
-			// lowers "dirty" again, and it can go negative.
-			if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("poo01")==1){
+			// Clicks count only while "poo01" is 1, and once until the poo is hidden.
+			if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("poo01")==1 && check == false){
 				PlayerPrefs.SetInt ("dirty", PlayerPrefs.GetInt ("dirty") - 1);
 				if (PlayerPrefs.GetInt("sfx") == 1)
 					source.PlayOneShot(button_sound, 1); //Plays your sound

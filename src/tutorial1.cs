@@ -442,8 +442,7 @@ public class tutorial1 : MonoBehaviour
 				tutorial = 21;
 			}
 		}
-		// The step never advances, so after 3 s the save, sound and panel reveal repeat each time
-		// the timer passes 3 s again.
+		// After 3 s the save, sound and panel reveal run once and the lesson ends at step 22.
 		if (tutorial == 21)
 		{
 			worm3.gameObject.SetActive(false);
@@ -461,6 +460,7 @@ public class tutorial1 : MonoBehaviour
 				finishtop.gameObject.SetActive(true);
 				finishbutton.gameObject.SetActive(true);
 				finishclose.gameObject.SetActive(true);
+				tutorial = 22;
 			}
 		}
 	}

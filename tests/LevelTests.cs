@@ -88,6 +88,14 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void EachDroppingLowersTheDirtOnceHoweverOftenItIsTapped()
+	{
+		string taps = string.Concat(Enumerable.Range(1, 7).Select(poo => "click wormpoo" + poo + "; click wormpoo" + poo + "; "));
+		string output = Player.Run(Feed("S") + "prefs; drag netbutton1 -2.1 -0.2; wait 1.1; drag net -4 0; " + taps + "prefs", "", "gameplay");
+		Assert.Contains("dirty = 0", After(output, "dirty = 3"));
+	}
+
+	[Fact]
 	public void SortingScoresTwoForEachCocoonInItsCircle()
 	{
 		string[] sizes = { "s1", "s2", "s3", "s4", "s5", "s6", "s7", "s8", "m1", "m2", "m3", "m4", "m5", "m6", "m7", "l1", "l2", "l3", "l4", "l5" };
