@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Rhythm mini-game: ten beats, each tap graded by how long the current beat has run, and the
@@ -198,10 +197,10 @@ public class button41 : MonoBehaviour
 				((Behaviour)Cool_L).enabled = true;
 				((Behaviour)Bad_L).enabled = true;
 				((Behaviour)Miss_L).enabled = true;
-				Perfect_L.text = RuntimeServices.op_Addition("", (object)perfect_c);
-				Cool_L.text = RuntimeServices.op_Addition("", (object)cool_c);
-				Bad_L.text = RuntimeServices.op_Addition("", (object)bad_c);
-				Miss_L.text = RuntimeServices.op_Addition("", (object)miss_c);
+				Perfect_L.text = "" + perfect_c;
+				Cool_L.text = "" + cool_c;
+				Bad_L.text = "" + bad_c;
+				Miss_L.text = "" + miss_c;
 				if (!playsound2 && PlayerPrefs.GetInt("bgm") == 1)
 				{
 					source.PlayOneShot(resultbgm, (float)1);

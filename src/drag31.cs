@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Cord-pull mini-game: ten full pulls reveal the finished state and, 3 seconds later, the next
@@ -96,7 +95,7 @@ public class drag31 : MonoBehaviour
 				}
 				count++;
 				silkcheck = false;
-				Debug.Log((object)RuntimeServices.op_Addition("count = ", (object)count));
+				Debug.Log("count = " + count);
 			}
 		}
 		// Once count reaches 10 dragging stops, and the handle is held at rest every frame.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Final screen that shows the four saved scores and their average on the chosen background.
@@ -95,11 +94,11 @@ public class final : MonoBehaviour
 			bg04.gameObject.SetActive(false);
 			bg01.gameObject.SetActive(false);
 		}
-		label_1.text = RuntimeServices.op_Addition("", (object)score_1);
-		label_2.text = RuntimeServices.op_Addition("", (object)score_2);
-		label_3.text = RuntimeServices.op_Addition("", (object)score_3);
-		label_4.text = RuntimeServices.op_Addition("", (object)score_4);
+		label_1.text = "" + score_1;
+		label_2.text = "" + score_2;
+		label_3.text = "" + score_3;
+		label_4.text = "" + score_4;
 		// The average is shown with a percent sign and is not rounded.
-		label_total.text = RuntimeServices.op_Addition((object)score_total, "%");
+		label_total.text = score_total + "%";
 	}
 }

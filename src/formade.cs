@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Draggable item that adds to "score1" once when dropped inside the target circle.
@@ -76,7 +75,7 @@ public class formade : MonoBehaviour
 				}
 				// The item always returns to its start, whether or not the drop scored.
 				button.position = first.position;
-				Debug.Log((object)RuntimeServices.op_Addition("score1 = ", (object)PlayerPrefs.GetInt("score1")));
+				Debug.Log("score1 = " + PlayerPrefs.GetInt("score1"));
 				check = false;
 				PlayerPrefs.SetInt("check1", 1);
 			}

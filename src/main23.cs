@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -161,7 +160,7 @@ public class main23 : MonoBehaviour
 				}
 				count++;
 				silkcheck = false;
-				Debug.Log(RuntimeServices.op_Addition("count = ", count));
+				Debug.Log("count = " + count);
 			}
 		}
 		// These checks run every frame, so each trigger is set again on every frame once its

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -68,7 +67,7 @@ public class netbutton1 : MonoBehaviour
 					PlayerPrefs.SetInt("Net", 1);
 				}
 				button.position = first.position;
-				Debug.Log(RuntimeServices.op_Addition("score1 = ", PlayerPrefs.GetInt("score1")));
+				Debug.Log("score1 = " + PlayerPrefs.GetInt("score1"));
 				check = false;
 				PlayerPrefs.SetInt("check1", 1);
 			}

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -254,10 +253,10 @@ public class tutorial_button4 : MonoBehaviour
 				Cool_L.enabled = true;
 				Bad_L.enabled = true;
 				Miss_L.enabled = true;
-				Perfect_L.text = (RuntimeServices.op_Addition(string.Empty, perfect_c));
-				Cool_L.text = (RuntimeServices.op_Addition(string.Empty, cool_c));
-				Bad_L.text = (RuntimeServices.op_Addition(string.Empty, bad_c));
-				Miss_L.text = (RuntimeServices.op_Addition(string.Empty, miss_c));
+				Perfect_L.text = string.Empty + perfect_c;
+				Cool_L.text = string.Empty + cool_c;
+				Bad_L.text = string.Empty + bad_c;
+				Miss_L.text = string.Empty + miss_c;
 				PlayerPrefs.SetInt("tutorial", 5);
 				// Three perfect taps and one cool give 3*25+15 = 90. The perfect tap in step 3
 				// also adds to perfect_c, so four more perfect taps give 125.
