@@ -83,12 +83,12 @@ public class button41 : MonoBehaviour
 		miss.gameObject.SetActive(false);
 		result01.gameObject.SetActive(false);
 		loading.gameObject.SetActive(false);
-		((Behaviour)Perfect_L).enabled = false;
-		((Behaviour)Cool_L).enabled = false;
-		((Behaviour)Bad_L).enabled = false;
-		((Behaviour)Miss_L).enabled = false;
-		((Component)source).GetComponent(typeof(AudioSource));
-		sourceL = ((Component)this).GetComponent<AudioSource>();
+		Perfect_L.enabled = false;
+		Cool_L.enabled = false;
+		Bad_L.enabled = false;
+		Miss_L.enabled = false;
+		source.GetComponent(typeof(AudioSource));
+		sourceL = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1) sourceL.Play();
 	}
 
@@ -105,7 +105,7 @@ public class button41 : MonoBehaviour
 			timecount += Time.deltaTime;
 			if (!playsound && PlayerPrefs.GetInt("bgm") == 1)
 			{
-				source.PlayOneShot(bgm, (float)1);
+				source.PlayOneShot(bgm, 1f);
 				playsound = true;
 			}
 			source.pitch = Time.timeScale;
@@ -116,7 +116,7 @@ public class button41 : MonoBehaviour
 				cir01anim.SetTrigger("play");
 				timecount1 += Time.deltaTime;
 				// j marks the beat as already graded, so only the first tap on a beat counts.
-				if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0) && !j)
+				if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0) && !j)
 				{
 					// The windows are nested, widest last: 2.5 to 3.1 s is Perfect, 2 to 3.5 s is
 					// Cool, 1 to 3.7 s is Bad, and earlier taps are ignored.
@@ -124,9 +124,9 @@ public class button41 : MonoBehaviour
 					{
 						if (PlayerPrefs.GetInt("sfx") == 1)
 						{
-							source.PlayOneShot(perfect_sound, (float)1);
+							source.PlayOneShot(perfect_sound, 1f);
 						}
-						Debug.Log((object)"Perfect!");
+						Debug.Log("Perfect!");
 						perfect.gameObject.SetActive(true);
 						perfect_c++;
 						j = true;
@@ -135,9 +135,9 @@ public class button41 : MonoBehaviour
 					{
 						if (PlayerPrefs.GetInt("sfx") == 1)
 						{
-							source.PlayOneShot(perfect_sound, (float)1);
+							source.PlayOneShot(perfect_sound, 1f);
 						}
-						Debug.Log((object)"Cool!");
+						Debug.Log("Cool!");
 						cool.gameObject.SetActive(true);
 						cool_c++;
 						j = true;
@@ -146,9 +146,9 @@ public class button41 : MonoBehaviour
 					{
 						if (PlayerPrefs.GetInt("sfx") == 1)
 						{
-							source.PlayOneShot(bad_sound, (float)1);
+							source.PlayOneShot(bad_sound, 1f);
 						}
-						Debug.Log((object)"Bad!");
+						Debug.Log("Bad!");
 						bad.gameObject.SetActive(true);
 						bad_c++;
 						j = true;
@@ -158,7 +158,7 @@ public class button41 : MonoBehaviour
 				// resets.
 				if (!(timecount1 < 3.8f) && !j)
 				{
-					Debug.Log((object)"Miss");
+					Debug.Log("Miss");
 					miss_c++;
 					miss.gameObject.SetActive(true);
 				}
@@ -193,17 +193,17 @@ public class button41 : MonoBehaviour
 			if (i > 9)
 			{
 				result01.gameObject.SetActive(true);
-				((Behaviour)Perfect_L).enabled = true;
-				((Behaviour)Cool_L).enabled = true;
-				((Behaviour)Bad_L).enabled = true;
-				((Behaviour)Miss_L).enabled = true;
+				Perfect_L.enabled = true;
+				Cool_L.enabled = true;
+				Bad_L.enabled = true;
+				Miss_L.enabled = true;
 				Perfect_L.text = "" + perfect_c;
 				Cool_L.text = "" + cool_c;
 				Bad_L.text = "" + bad_c;
 				Miss_L.text = "" + miss_c;
 				if (!playsound2 && PlayerPrefs.GetInt("bgm") == 1)
 				{
-					source.PlayOneShot(resultbgm, (float)1);
+					source.PlayOneShot(resultbgm, 1f);
 					playsound2 = true;
 				}
 				// Perfect counts 10, Cool 7, Bad 3 and Miss 0, so 6 Perfect, 3 Cool and 1 Bad give

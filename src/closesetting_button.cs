@@ -31,7 +31,7 @@ public class closesetting_button : MonoBehaviour
 	{
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
 		{
 			settingbg.gameObject.SetActive(false);
 			bgm_on.gameObject.SetActive(false);

@@ -26,7 +26,7 @@ public class drag21 : MonoBehaviour
 	public virtual void Start()
 	{
 		first.position = lava.position;
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
@@ -34,7 +34,7 @@ public class drag21 : MonoBehaviour
 		bool flag = true;
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f))
 		{
 			// The shared "check" key lets only one drag start at a time; it is cleared here and
 			// set back on release.
@@ -44,14 +44,14 @@ public class drag21 : MonoBehaviour
 				check = true;
 				if (PlayerPrefs.GetInt("sfx") == 1)
 				{
-					source.PlayOneShot(button_sound, (float)1);
+					source.PlayOneShot(button_sound, 1f);
 				}
 			}
 			if (Input.GetMouseButtonUp(0))
 			{
 				if (PlayerPrefs.GetInt("sfx") == 1)
 				{
-					source.PlayOneShot(button_sound, (float)1);
+					source.PlayOneShot(button_sound, 1f);
 				}
 				// The circles have radius √4.5 ≈ 2.12, centred on (2.98, −0.67) and (−2.81,
 				// −0.66); a drop outside both snaps back to the last accepted spot.

@@ -40,9 +40,9 @@ public class drag31 : MonoBehaviour
 	{
 		first.position = button.position;
 		wink.gameObject.SetActive(false);
-		((Component)silkafter).gameObject.SetActive(false);
+		silkafter.gameObject.SetActive(false);
 		nextbutton.gameObject.SetActive(false);
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
@@ -50,7 +50,7 @@ public class drag31 : MonoBehaviour
 		bool flag = true;
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
 			check = true;
 		if (Input.GetMouseButtonUp(0))
 		{
@@ -91,7 +91,7 @@ public class drag31 : MonoBehaviour
 			{
 				if (PlayerPrefs.GetInt("sfx") == 1)
 				{
-					source.PlayOneShot(button_sound, (float)1);
+					source.PlayOneShot(button_sound, 1f);
 				}
 				count++;
 				silkcheck = false;
@@ -102,7 +102,7 @@ public class drag31 : MonoBehaviour
 		if (count >= 10)
 		{
 			button.position = first.position;
-			((Component)silkafter).gameObject.SetActive(true);
+			silkafter.gameObject.SetActive(true);
 			wink.gameObject.SetActive(true);
 			timecount += Time.deltaTime;
 			if (!(timecount < 3f))

@@ -21,16 +21,16 @@ public class fbbutton : MonoBehaviour
 	public virtual void Start()
 	{
 		loading.gameObject.SetActive(false);
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
 	{
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("sfx") == 1)
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("sfx") == 1)
 		{
-			source.PlayOneShot(button_sound, (float)1);
+			source.PlayOneShot(button_sound, 1f);
 		}
 	}
 }

@@ -43,11 +43,11 @@ public class final : MonoBehaviour
 
 	public virtual void Start()
 	{
-		score_1 = (float)PlayerPrefs.GetInt("score1");
+		score_1 = PlayerPrefs.GetInt("score1");
 		// score2 is read as a float while the others are read as ints.
 		score_2 = PlayerPrefs.GetFloat("score2");
-		score_3 = (float)PlayerPrefs.GetInt("score3");
-		score_4 = (float)PlayerPrefs.GetInt("score4");
+		score_3 = PlayerPrefs.GetInt("score3");
+		score_4 = PlayerPrefs.GetInt("score4");
 		// The plain mean of the four scores, e.g. 40, 80, 60 and 84 give 264 / 4 = 66.
 		score_total = (score_1 + score_2 + score_3 + score_4) / 4f;
 		AudioSource component = GetComponent<AudioSource>();

@@ -19,18 +19,18 @@ public class finish1 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
 	{
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
 		{
 			if (PlayerPrefs.GetInt("sfx") == 1)
 			{
-				source.PlayOneShot(button_sound, (float)1);
+				source.PlayOneShot(button_sound, 1f);
 			}
 			// The loading screen is shown before LoadLevel so that it covers the scene change.
 			loading.gameObject.SetActive(true);

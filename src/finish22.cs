@@ -19,18 +19,18 @@ public class finish22 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
 	{
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
 		{
 			if (PlayerPrefs.GetInt("sfx") == 1)
 			{
-				source.PlayOneShot(button_sound, (float)1);
+				source.PlayOneShot(button_sound, 1f);
 			}
 			// The loading overlay is shown first so it is visible during the load.
 			loading.gameObject.SetActive(true);

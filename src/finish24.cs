@@ -20,18 +20,18 @@ public class finish24 : MonoBehaviour
 	public virtual void Start()
 	{
 		loading.gameObject.SetActive(false);
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
 	{
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
 		{
 			if (PlayerPrefs.GetInt("sfx") == 1)
 			{
-				source.PlayOneShot(button_sound, (float)1);
+				source.PlayOneShot(button_sound, 1f);
 			}
 			loading.gameObject.SetActive(true);
 			// Menu reads this value on load to choose which state to open in.

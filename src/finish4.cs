@@ -28,26 +28,26 @@ public class finish4 : MonoBehaviour
 	public virtual void Start()
 	{
 		loading.gameObject.SetActive(false);
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
 	{
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
 		{
 			if (PlayerPrefs.GetInt("sfx") == 1)
 			{
-				source.PlayOneShot(button_sound, (float)1);
+				source.PlayOneShot(button_sound, 1f);
 			}
 			// The result labels are turned off while the loading screen is shown so they do not
 			// draw over it.
 			loading.gameObject.SetActive(true);
-			((Behaviour)Perfect_L).enabled = false;
-			((Behaviour)Cool_L).enabled = false;
-			((Behaviour)Bad_L).enabled = false;
-			((Behaviour)Miss_L).enabled = false;
+			Perfect_L.enabled = false;
+			Cool_L.enabled = false;
+			Bad_L.enabled = false;
+			Miss_L.enabled = false;
 			Application.LoadLevel("final");
 		}
 	}

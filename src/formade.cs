@@ -35,7 +35,7 @@ public class formade : MonoBehaviour
 	{
 		first.position = button.position;
 		formadeanim = (Animator)a.gameObject.GetComponent("Animator");
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
@@ -43,7 +43,7 @@ public class formade : MonoBehaviour
 		bool flag = true;
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f))
 		{
 			// "check1" lets only one drag start at a time; it is cleared here and set back on
 			// release.
@@ -51,7 +51,7 @@ public class formade : MonoBehaviour
 			{
 				if (PlayerPrefs.GetInt("sfx") == 1)
 				{
-					source.PlayOneShot(button_sound, (float)1);
+					source.PlayOneShot(button_sound, 1f);
 				}
 				PlayerPrefs.SetInt("check1", 0);
 				check = true;

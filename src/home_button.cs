@@ -19,22 +19,22 @@ public class home_button : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
 	{
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
 		{
 			if (PlayerPrefs.GetInt("sfx") == 1)
 			{
-				source.PlayOneShot(button_sound, (float)1);
+				source.PlayOneShot(button_sound, 1f);
 			}
 			// timeScale is reset to 1 first, so a paused or sped-up game does not carry over into
 			// Menu.
-			Time.timeScale = (float)1;
+			Time.timeScale = 1f;
 			loading.gameObject.SetActive(true);
 			Application.LoadLevel("Menu");
 		}

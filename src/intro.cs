@@ -39,7 +39,7 @@ public class intro : MonoBehaviour
 		timecount = 0;
 		// Entering the intro sets "tutorial" to 1.
 		PlayerPrefs.SetInt("tutorial", 1);
-		AudioSource component = ((Component)this).GetComponent<AudioSource>();
+		AudioSource component = GetComponent<AudioSource>();
 		component.Play();
 	}
 

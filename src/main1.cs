@@ -112,7 +112,7 @@ public class main1 : MonoBehaviour {
 		deadclose.gameObject.SetActive(false);
 
 		// Music
-		AudioSource audio = (AudioSource) GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1) audio.Play();
 	}
 	

@@ -9,7 +9,7 @@ public class main21 : MonoBehaviour {
     // Use this for initialization
     void Start () {
 				// Background music plays only when the bgm setting is 1.
-				AudioSource audio = (AudioSource) GetComponent<AudioSource>();
+				AudioSource audio = GetComponent<AudioSource>();
 				if (PlayerPrefs.GetInt("bgm") == 1) audio.Play();
     }
 

@@ -25,13 +25,13 @@ public class main22 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)waterA).gameObject.SetActive(false);
-		((Component)waterB).gameObject.SetActive(false);
-		((Component)waterC).gameObject.SetActive(false);
-		((Component)waterD).gameObject.SetActive(false);
-		((Component)waterE).gameObject.SetActive(false);
+		waterA.gameObject.SetActive(false);
+		waterB.gameObject.SetActive(false);
+		waterC.gameObject.SetActive(false);
+		waterD.gameObject.SetActive(false);
+		waterE.gameObject.SetActive(false);
 		loading.gameObject.SetActive(false);
-		AudioSource component = ((Component)this).GetComponent<AudioSource>();
+		AudioSource component = GetComponent<AudioSource>();
 		// Any value other than 1, including a missing key read as 0, leaves the music off.
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
@@ -45,43 +45,43 @@ public class main22 : MonoBehaviour
 		// last frame shown.
 		if (i % 5 == 0)
 		{
-			((Component)waterA).gameObject.SetActive(true);
-			((Component)waterB).gameObject.SetActive(false);
-			((Component)waterC).gameObject.SetActive(false);
-			((Component)waterD).gameObject.SetActive(false);
-			((Component)waterE).gameObject.SetActive(false);
+			waterA.gameObject.SetActive(true);
+			waterB.gameObject.SetActive(false);
+			waterC.gameObject.SetActive(false);
+			waterD.gameObject.SetActive(false);
+			waterE.gameObject.SetActive(false);
 		}
 		else if (i % 5 == 1)
 		{
-			((Component)waterA).gameObject.SetActive(false);
-			((Component)waterB).gameObject.SetActive(true);
-			((Component)waterC).gameObject.SetActive(false);
-			((Component)waterD).gameObject.SetActive(false);
-			((Component)waterE).gameObject.SetActive(false);
+			waterA.gameObject.SetActive(false);
+			waterB.gameObject.SetActive(true);
+			waterC.gameObject.SetActive(false);
+			waterD.gameObject.SetActive(false);
+			waterE.gameObject.SetActive(false);
 		}
 		else if (i % 5 == 2)
 		{
-			((Component)waterA).gameObject.SetActive(false);
-			((Component)waterB).gameObject.SetActive(false);
-			((Component)waterC).gameObject.SetActive(true);
-			((Component)waterD).gameObject.SetActive(false);
-			((Component)waterE).gameObject.SetActive(false);
+			waterA.gameObject.SetActive(false);
+			waterB.gameObject.SetActive(false);
+			waterC.gameObject.SetActive(true);
+			waterD.gameObject.SetActive(false);
+			waterE.gameObject.SetActive(false);
 		}
 		else if (i % 5 == 3)
 		{
-			((Component)waterA).gameObject.SetActive(false);
-			((Component)waterB).gameObject.SetActive(false);
-			((Component)waterC).gameObject.SetActive(false);
-			((Component)waterD).gameObject.SetActive(true);
-			((Component)waterE).gameObject.SetActive(false);
+			waterA.gameObject.SetActive(false);
+			waterB.gameObject.SetActive(false);
+			waterC.gameObject.SetActive(false);
+			waterD.gameObject.SetActive(true);
+			waterE.gameObject.SetActive(false);
 		}
 		else if (i % 5 == 4)
 		{
-			((Component)waterA).gameObject.SetActive(false);
-			((Component)waterB).gameObject.SetActive(false);
-			((Component)waterC).gameObject.SetActive(false);
-			((Component)waterD).gameObject.SetActive(false);
-			((Component)waterE).gameObject.SetActive(true);
+			waterA.gameObject.SetActive(false);
+			waterB.gameObject.SetActive(false);
+			waterC.gameObject.SetActive(false);
+			waterD.gameObject.SetActive(false);
+			waterE.gameObject.SetActive(true);
 		}
 	}
 }

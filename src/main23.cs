@@ -118,12 +118,12 @@ public class main23 : MonoBehaviour
 		silk08.gameObject.GetComponent("Animator");
 		silk09.gameObject.GetComponent("Animator");
 		silk10.gameObject.GetComponent("Animator");
-		AudioSource component = ((Component)this).GetComponent<AudioSource>();
+		AudioSource component = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
 			component.Play();
 		}
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
@@ -132,7 +132,7 @@ public class main23 : MonoBehaviour
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		// The press must begin on this object's collider to start dragging; releasing anywhere
 		// ends it.
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
 		{
 			check = true;
 		}

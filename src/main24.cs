@@ -32,14 +32,14 @@ public class main24 : MonoBehaviour
 	{
 		bg02.gameObject.SetActive(false);
 		check = false;
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
 	{
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
 		{
 			if (PlayerPrefs.GetInt("sfx") == 1)
 			{
@@ -48,7 +48,7 @@ public class main24 : MonoBehaviour
 			bg01.gameObject.SetActive(false);
 			bg02.gameObject.SetActive(true);
 			check = true;
-			((Component)startbutton).gameObject.SetActive(false);
+			startbutton.gameObject.SetActive(false);
 		}
 	}
 }

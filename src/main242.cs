@@ -17,8 +17,8 @@ public class main242 : MonoBehaviour
 	public virtual void Start()
 	{
 		loading.gameObject.SetActive(false);
-		((Component)finishbutton).gameObject.SetActive(false);
-		AudioSource component = ((Component)this).GetComponent<AudioSource>();
+		finishbutton.gameObject.SetActive(false);
+		AudioSource component = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
 			component.Play();
@@ -35,7 +35,7 @@ public class main242 : MonoBehaviour
 		// timecount is never reset here, so the button stays shown after it first appears.
 		if (!(timecount < 7f))
 		{
-			((Component)finishbutton).gameObject.SetActive(true);
+			finishbutton.gameObject.SetActive(true);
 		}
 	}
 }

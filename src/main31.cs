@@ -33,8 +33,8 @@ public class main31 : MonoBehaviour
 		soapanim.gameObject.SetActive(false);
 		silkafter.gameObject.SetActive(false);
 		loading.gameObject.SetActive(false);
-		((Component)sodawater).gameObject.GetComponent("Animator");
-		((Component)basewater).gameObject.GetComponent("Animator");
+		sodawater.gameObject.GetComponent("Animator");
+		basewater.gameObject.GetComponent("Animator");
 		// These saved values are reset every time the scene starts, so progress from an earlier
 		// visit is not kept.
 		PlayerPrefs.SetInt("score3", 40);
@@ -43,7 +43,7 @@ public class main31 : MonoBehaviour
 		PlayerPrefs.SetInt("Base", 0);
 		PlayerPrefs.SetInt("Soda", 0);
 		PlayerPrefs.SetInt("Soap", 0);
-		AudioSource component = ((Component)this).GetComponent<AudioSource>();
+		AudioSource component = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
 			component.Play();

@@ -33,17 +33,17 @@ public class main32 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)A).gameObject.SetActive(false);
-		((Component)B).gameObject.SetActive(false);
-		((Component)C).gameObject.SetActive(false);
-		((Component)D).gameObject.SetActive(false);
-		((Component)E).gameObject.SetActive(false);
-		((Component)A1).gameObject.SetActive(false);
-		((Component)B1).gameObject.SetActive(false);
-		((Component)C1).gameObject.SetActive(false);
-		((Component)D1).gameObject.SetActive(false);
-		((Component)E1).gameObject.SetActive(false);
-		AudioSource component = ((Component)this).GetComponent<AudioSource>();
+		A.gameObject.SetActive(false);
+		B.gameObject.SetActive(false);
+		C.gameObject.SetActive(false);
+		D.gameObject.SetActive(false);
+		E.gameObject.SetActive(false);
+		A1.gameObject.SetActive(false);
+		B1.gameObject.SetActive(false);
+		C1.gameObject.SetActive(false);
+		D1.gameObject.SetActive(false);
+		E1.gameObject.SetActive(false);
+		AudioSource component = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
 			component.Play();
@@ -56,68 +56,68 @@ public class main32 : MonoBehaviour
 		// branch and leaves the previous frames shown.
 		if (i % 5 == 0)
 		{
-			((Component)A).gameObject.SetActive(true);
-			((Component)B).gameObject.SetActive(false);
-			((Component)C).gameObject.SetActive(false);
-			((Component)D).gameObject.SetActive(false);
-			((Component)E).gameObject.SetActive(false);
-			((Component)A1).gameObject.SetActive(true);
-			((Component)B1).gameObject.SetActive(false);
-			((Component)C1).gameObject.SetActive(false);
-			((Component)D1).gameObject.SetActive(false);
-			((Component)E1).gameObject.SetActive(false);
+			A.gameObject.SetActive(true);
+			B.gameObject.SetActive(false);
+			C.gameObject.SetActive(false);
+			D.gameObject.SetActive(false);
+			E.gameObject.SetActive(false);
+			A1.gameObject.SetActive(true);
+			B1.gameObject.SetActive(false);
+			C1.gameObject.SetActive(false);
+			D1.gameObject.SetActive(false);
+			E1.gameObject.SetActive(false);
 		}
 		else if (i % 5 == 1)
 		{
-			((Component)A).gameObject.SetActive(false);
-			((Component)B).gameObject.SetActive(true);
-			((Component)C).gameObject.SetActive(false);
-			((Component)D).gameObject.SetActive(false);
-			((Component)E).gameObject.SetActive(false);
-			((Component)A1).gameObject.SetActive(false);
-			((Component)B1).gameObject.SetActive(true);
-			((Component)C1).gameObject.SetActive(false);
-			((Component)D1).gameObject.SetActive(false);
-			((Component)E1).gameObject.SetActive(false);
+			A.gameObject.SetActive(false);
+			B.gameObject.SetActive(true);
+			C.gameObject.SetActive(false);
+			D.gameObject.SetActive(false);
+			E.gameObject.SetActive(false);
+			A1.gameObject.SetActive(false);
+			B1.gameObject.SetActive(true);
+			C1.gameObject.SetActive(false);
+			D1.gameObject.SetActive(false);
+			E1.gameObject.SetActive(false);
 		}
 		else if (i % 5 == 2)
 		{
-			((Component)A).gameObject.SetActive(false);
-			((Component)B).gameObject.SetActive(false);
-			((Component)C).gameObject.SetActive(true);
-			((Component)D).gameObject.SetActive(false);
-			((Component)E).gameObject.SetActive(false);
-			((Component)A1).gameObject.SetActive(false);
-			((Component)B1).gameObject.SetActive(false);
-			((Component)C1).gameObject.SetActive(true);
-			((Component)D1).gameObject.SetActive(false);
-			((Component)E1).gameObject.SetActive(false);
+			A.gameObject.SetActive(false);
+			B.gameObject.SetActive(false);
+			C.gameObject.SetActive(true);
+			D.gameObject.SetActive(false);
+			E.gameObject.SetActive(false);
+			A1.gameObject.SetActive(false);
+			B1.gameObject.SetActive(false);
+			C1.gameObject.SetActive(true);
+			D1.gameObject.SetActive(false);
+			E1.gameObject.SetActive(false);
 		}
 		else if (i % 5 == 3)
 		{
-			((Component)A).gameObject.SetActive(false);
-			((Component)B).gameObject.SetActive(false);
-			((Component)C).gameObject.SetActive(false);
-			((Component)D).gameObject.SetActive(true);
-			((Component)E).gameObject.SetActive(false);
-			((Component)A1).gameObject.SetActive(false);
-			((Component)B1).gameObject.SetActive(false);
-			((Component)C1).gameObject.SetActive(false);
-			((Component)D1).gameObject.SetActive(true);
-			((Component)E1).gameObject.SetActive(false);
+			A.gameObject.SetActive(false);
+			B.gameObject.SetActive(false);
+			C.gameObject.SetActive(false);
+			D.gameObject.SetActive(true);
+			E.gameObject.SetActive(false);
+			A1.gameObject.SetActive(false);
+			B1.gameObject.SetActive(false);
+			C1.gameObject.SetActive(false);
+			D1.gameObject.SetActive(true);
+			E1.gameObject.SetActive(false);
 		}
 		else if (i % 5 == 4)
 		{
-			((Component)A).gameObject.SetActive(false);
-			((Component)B).gameObject.SetActive(false);
-			((Component)C).gameObject.SetActive(false);
-			((Component)D).gameObject.SetActive(false);
-			((Component)E).gameObject.SetActive(true);
-			((Component)A1).gameObject.SetActive(false);
-			((Component)B1).gameObject.SetActive(false);
-			((Component)C1).gameObject.SetActive(false);
-			((Component)D1).gameObject.SetActive(false);
-			((Component)E1).gameObject.SetActive(true);
+			A.gameObject.SetActive(false);
+			B.gameObject.SetActive(false);
+			C.gameObject.SetActive(false);
+			D.gameObject.SetActive(false);
+			E.gameObject.SetActive(true);
+			A1.gameObject.SetActive(false);
+			B1.gameObject.SetActive(false);
+			C1.gameObject.SetActive(false);
+			D1.gameObject.SetActive(false);
+			E1.gameObject.SetActive(true);
 		}
 	}
 }

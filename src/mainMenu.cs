@@ -37,7 +37,7 @@ public class mainMenu : MonoBehaviour
 		town4.gameObject.SetActive(false);
 		town4l.gameObject.SetActive(false);
 		loading.gameObject.SetActive(false);
-		AudioSource component = ((Component)this).GetComponent<AudioSource>();
+		AudioSource component = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
 			component.Play();

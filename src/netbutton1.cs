@@ -31,7 +31,7 @@ public class netbutton1 : MonoBehaviour
 		first.position = button.position;
 		PlayerPrefs.SetInt("check1", 1);
 		PlayerPrefs.SetInt("Net", 0);
-		((Component)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
@@ -39,7 +39,7 @@ public class netbutton1 : MonoBehaviour
 		bool flag = true;
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Component)this).GetComponent<Collider>().Raycast(ray, out hitInfo, 100f))
+		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f))
 		{
 			if (Input.GetMouseButtonDown(0))
 			{

@@ -20,14 +20,14 @@ public class tutfini32 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((AudioSource)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
 	{
 		RaycastHit hit = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Collider)GetComponent<Collider>()).Raycast(ray, out hit, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hit, 100f) && Input.GetMouseButtonDown(0))
 		{
 			// Button sound only when the "sfx" preference is exactly 1; a missing key reads as 0,
 			// so it stays silent.

@@ -23,14 +23,14 @@ public class tutfinish24 : MonoBehaviour
 		// Unlike the other finish buttons, this one hides the loading overlay itself on scene
 		// start.
 		loading.gameObject.SetActive(false);
-		((AudioSource)source).GetComponent(typeof(AudioSource));
+		source.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
 	{
 		RaycastHit hit = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (((Collider)GetComponent<Collider>()).Raycast(ray, out hit, 100f) && Input.GetMouseButtonDown(0))
+		if (GetComponent<Collider>().Raycast(ray, out hit, 100f) && Input.GetMouseButtonDown(0))
 		{
 			if (PlayerPrefs.GetInt("sfx") == 1)
 			{

@@ -179,8 +179,8 @@ public class tutorial1 : MonoBehaviour
 		finishclose.gameObject.SetActive(false);
 		// Reset here, not in the static constructor, which runs only once per session.
 		tutorial = 0;
-		((AudioSource)source).GetComponent(typeof(AudioSource));
-		AudioSource _source = (AudioSource)GetComponent<AudioSource>();
+		source.GetComponent(typeof(AudioSource));
+		AudioSource _source = GetComponent<AudioSource>();
 		_source.Play();
 	}
 

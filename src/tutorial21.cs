@@ -48,8 +48,8 @@ public class tutorial21 : MonoBehaviour
 		// The "check" preference is written as 1 on every start of this scene.
 		PlayerPrefs.SetInt("check", 1);
 		tutorial = 0;
-		((AudioSource)source).GetComponent(typeof(AudioSource));
-		AudioSource _source = (AudioSource)GetComponent<AudioSource>();
+		source.GetComponent(typeof(AudioSource));
+		AudioSource _source = GetComponent<AudioSource>();
 		_source.Play();
 	}
 

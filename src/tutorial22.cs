@@ -58,11 +58,11 @@ public class tutorial22 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component)waterA).gameObject.SetActive(false);
-		((Component)waterB).gameObject.SetActive(false);
-		((Component)waterC).gameObject.SetActive(false);
-		((Component)waterD).gameObject.SetActive(false);
-		((Component)waterE).gameObject.SetActive(false);
+		waterA.gameObject.SetActive(false);
+		waterB.gameObject.SetActive(false);
+		waterC.gameObject.SetActive(false);
+		waterD.gameObject.SetActive(false);
+		waterE.gameObject.SetActive(false);
 		arrow1.gameObject.SetActive(false);
 		arrow2.gameObject.SetActive(false);
 		arrow3.gameObject.SetActive(false);
@@ -70,8 +70,8 @@ public class tutorial22 : MonoBehaviour
 		text1.gameObject.SetActive(false);
 		loading.gameObject.SetActive(false);
 		tutorial = 0;
-		((AudioSource)source).GetComponent(typeof(AudioSource));
-		AudioSource _source = (AudioSource)GetComponent<AudioSource>();
+		source.GetComponent(typeof(AudioSource));
+		AudioSource _source = GetComponent<AudioSource>();
 		_source.Play();
 	}
 
@@ -81,51 +81,51 @@ public class tutorial22 : MonoBehaviour
 		// matches, and the last frame stays shown.
 		if (i % 5 == 0)
 		{
-			((Component)waterA).gameObject.SetActive(true);
-			((Component)waterB).gameObject.SetActive(false);
-			((Component)waterC).gameObject.SetActive(false);
-			((Component)waterD).gameObject.SetActive(false);
-			((Component)waterE).gameObject.SetActive(false);
+			waterA.gameObject.SetActive(true);
+			waterB.gameObject.SetActive(false);
+			waterC.gameObject.SetActive(false);
+			waterD.gameObject.SetActive(false);
+			waterE.gameObject.SetActive(false);
 		}
 		else
 		{
 			if (i % 5 == 1)
 			{
-				((Component)waterA).gameObject.SetActive(false);
-				((Component)waterB).gameObject.SetActive(true);
-				((Component)waterC).gameObject.SetActive(false);
-				((Component)waterD).gameObject.SetActive(false);
-				((Component)waterE).gameObject.SetActive(false);
+				waterA.gameObject.SetActive(false);
+				waterB.gameObject.SetActive(true);
+				waterC.gameObject.SetActive(false);
+				waterD.gameObject.SetActive(false);
+				waterE.gameObject.SetActive(false);
 			}
 			else
 			{
 				if (i % 5 == 2)
 				{
-					((Component)waterA).gameObject.SetActive(false);
-					((Component)waterB).gameObject.SetActive(false);
-					((Component)waterC).gameObject.SetActive(true);
-					((Component)waterD).gameObject.SetActive(false);
-					((Component)waterE).gameObject.SetActive(false);
+					waterA.gameObject.SetActive(false);
+					waterB.gameObject.SetActive(false);
+					waterC.gameObject.SetActive(true);
+					waterD.gameObject.SetActive(false);
+					waterE.gameObject.SetActive(false);
 				}
 				else
 				{
 					if (i % 5 == 3)
 					{
-						((Component)waterA).gameObject.SetActive(false);
-						((Component)waterB).gameObject.SetActive(false);
-						((Component)waterC).gameObject.SetActive(false);
-						((Component)waterD).gameObject.SetActive(true);
-						((Component)waterE).gameObject.SetActive(false);
+						waterA.gameObject.SetActive(false);
+						waterB.gameObject.SetActive(false);
+						waterC.gameObject.SetActive(false);
+						waterD.gameObject.SetActive(true);
+						waterE.gameObject.SetActive(false);
 					}
 					else
 					{
 						if (i % 5 == 4)
 						{
-							((Component)waterA).gameObject.SetActive(false);
-							((Component)waterB).gameObject.SetActive(false);
-							((Component)waterC).gameObject.SetActive(false);
-							((Component)waterD).gameObject.SetActive(false);
-							((Component)waterE).gameObject.SetActive(true);
+							waterA.gameObject.SetActive(false);
+							waterB.gameObject.SetActive(false);
+							waterC.gameObject.SetActive(false);
+							waterD.gameObject.SetActive(false);
+							waterE.gameObject.SetActive(true);
 						}
 					}
 				}

@@ -35,8 +35,8 @@ public class tutorial31 : MonoBehaviour
 		arrow5.gameObject.SetActive(false);
 		loading.gameObject.SetActive(false);
 		tutorial = 0;
-		((AudioSource)source).GetComponent(typeof(AudioSource));
-		AudioSource _source = (AudioSource)GetComponent<AudioSource>();
+		source.GetComponent(typeof(AudioSource));
+		AudioSource _source = GetComponent<AudioSource>();
 		_source.Play();
 	}
 

@@ -63,8 +63,8 @@ public class tutorial32 : MonoBehaviour
 		finishbutton.gameObject.SetActive(false);
 		finishclose.gameObject.SetActive(false);
 		tutorial = 0;
-		((AudioSource)source).GetComponent(typeof(AudioSource));
-		AudioSource _source = (AudioSource)GetComponent<AudioSource>();
+		source.GetComponent(typeof(AudioSource));
+		AudioSource _source = GetComponent<AudioSource>();
 		_source.Play();
 	}
 
@@ -73,16 +73,16 @@ public class tutorial32 : MonoBehaviour
 		// A negative i matches no frame and leaves the last ones shown, as in main32.
 		if (i % 5 >= 0)
 		{
-			((Component)A).gameObject.SetActive(i % 5 == 0);
-			((Component)B).gameObject.SetActive(i % 5 == 1);
-			((Component)C).gameObject.SetActive(i % 5 == 2);
-			((Component)D).gameObject.SetActive(i % 5 == 3);
-			((Component)E).gameObject.SetActive(i % 5 == 4);
-			((Component)A1).gameObject.SetActive(i % 5 == 0);
-			((Component)B1).gameObject.SetActive(i % 5 == 1);
-			((Component)C1).gameObject.SetActive(i % 5 == 2);
-			((Component)D1).gameObject.SetActive(i % 5 == 3);
-			((Component)E1).gameObject.SetActive(i % 5 == 4);
+			A.gameObject.SetActive(i % 5 == 0);
+			B.gameObject.SetActive(i % 5 == 1);
+			C.gameObject.SetActive(i % 5 == 2);
+			D.gameObject.SetActive(i % 5 == 3);
+			E.gameObject.SetActive(i % 5 == 4);
+			A1.gameObject.SetActive(i % 5 == 0);
+			B1.gameObject.SetActive(i % 5 == 1);
+			C1.gameObject.SetActive(i % 5 == 2);
+			D1.gameObject.SetActive(i % 5 == 3);
+			E1.gameObject.SetActive(i % 5 == 4);
 		}
 		// Steps 0 to 3 each show their hint for 3 s; the last hint stays up at step 4.
 		if (tutorial < 4)
