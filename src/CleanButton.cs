@@ -16,12 +16,12 @@ public int score;
 		// keeps its own depth.
 		var x = button.position.x;
 		Vector3 pos = first.position;
-		var x2=pos.x = x;
+		pos.x = x;
 		first.position = pos;
 
 		var y = button.position.y;
 		Vector3 post = first.position;
-		var y2=post.y = y;
+		post.y = y;
 		first.position = post;
 	}
 	
@@ -74,13 +74,13 @@ public int score;
 					var firstx = first.position.x;
 					Vector3 pos = button.position;
 					float newx=pos.x = firstx; 
-					button.position = new Vector3(newx, pos.y,pos.z);;
+					button.position = new Vector3(newx, pos.y,pos.z);
 
 
 					var firsty = first.position.y;
 					Vector3 post = button.position;
 					float newy=post.y = firsty;
-					button.position = new Vector3(post.x, newy,post.z);;
+					button.position = new Vector3(post.x, newy,post.z);
 
 
 				}
@@ -97,7 +97,7 @@ public int score;
 					var firsty = first.position.y;
 					Vector3 post = button.position;
 					float newy=post.y = firsty;
-					button.position = new Vector3(post.x, newy,post.z);;
+					button.position = new Vector3(post.x, newy,post.z);
 
 				}
 				}

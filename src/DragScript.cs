@@ -34,14 +34,14 @@ public int score;
 
 				float mousex = mouseposition.x;
 				Vector3 lavaposition = lava.position;
-				var x2=lavaposition.x = mousex;
+				lavaposition.x = mousex;
 				lava.position = lavaposition;
 
   
 
 				float mousey = mouseposition.y;
 				Vector3 lavapositiony = lava.position;
-				var y2=lavapositiony.y = mousey;
+				lavapositiony.y = mousey;
 				lava.position = lavapositiony;
 
 				}

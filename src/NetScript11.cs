@@ -131,7 +131,7 @@ public bool playsound;
 			// Each clamp moves the worms again, so they stay 2.72 behind the clamped net.
 			if(net.position.x < -7.46f){
 				Vector3 newposition = net.position;
-				var x2=newposition.x = -7.46f;
+				newposition.x = -7.46f;
 				net.position = newposition;
 
 			Vector3 wormfirstpos=worm1.position;
@@ -151,7 +151,7 @@ public bool playsound;
 			if( net.position.x >0){
 				
 				Vector3 newposition = net.position;
-				var x3=newposition.x = 0;
+				newposition.x = 0;
 				net.position = newposition;
 
 			Vector3 wormnegapos=worm1.position;

@@ -123,7 +123,7 @@ public bool playsound;
 			
 			if(net.position.x < -7.46f){
 				Vector3 newposition = net.position;
-				var x2=newposition.x = -7.46f;
+				newposition.x = -7.46f;
 				net.position = newposition;
 
 			Vector3 wormfirstpos=worm1.position;
@@ -143,7 +143,7 @@ public bool playsound;
 			if( net.position.x >0){
 				
 				Vector3 newposition = net.position;
-				var x3=newposition.x = 0;
+				newposition.x = 0;
 				net.position = newposition;
 
 			Vector3 wormnegapos=worm1.position;

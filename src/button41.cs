@@ -94,12 +94,11 @@ public class button41 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		// Everything below runs only while play41.play is true; before that only the looping music
 		// from Start plays.
-		if (play41.play == flag)
+		if (play41.play == true)
 		{
 			sourceL.Stop();
 			timecount += Time.deltaTime;
@@ -180,7 +179,7 @@ public class button41 : MonoBehaviour
 				}
 			}
 			// Feedback stays visible for 1.35 s and is then hidden all at once.
-			if (perfect.gameObject.activeInHierarchy == flag || cool.gameObject.activeInHierarchy == flag || bad.gameObject.activeInHierarchy == flag || miss.gameObject.activeInHierarchy == flag)
+			if (perfect.gameObject.activeInHierarchy == true || cool.gameObject.activeInHierarchy == true || bad.gameObject.activeInHierarchy == true || miss.gameObject.activeInHierarchy == true)
 				timecount2 += Time.deltaTime;
 			if (!(timecount2 < 1.35f))
 			{

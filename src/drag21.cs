@@ -31,7 +31,6 @@ public class drag21 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f))
@@ -65,19 +64,15 @@ public class drag21 : MonoBehaviour
 				PlayerPrefs.SetInt("check", 1);
 			}
 		}
-		if (check == flag)
+		if (check == true)
 		{
 			Vector3 mousePosition = Input.mousePosition;
 			Vector3 vector = cam.ScreenToWorldPoint(mousePosition);
-			float x = vector.x;
 			Vector3 position = lava.position;
-			float num = x;
-			position.x = num;
+			position.x = vector.x;
 			lava.position = position;
-			float y = vector.y;
 			Vector3 position2 = lava.position;
-			float num2 = y;
-			position2.y = num2;
+			position2.y = vector.y;
 			lava.position = position2;
 		}
 	}

@@ -47,7 +47,6 @@ public class drag31 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f) && Input.GetMouseButtonDown(0))
@@ -58,36 +57,31 @@ public class drag31 : MonoBehaviour
 			button.position = first.position;
 			check = false;
 		}
-		if (check == flag && count < 10)
+		if (check == true && count < 10)
 		{
 			Vector3 mousePosition = Input.mousePosition;
 			float y = cam.ScreenToWorldPoint(mousePosition).y;
 			Vector3 position = button.position;
-			float num = y;
-			position.y = num;
+			position.y = y;
 			button.position = position;
 			// Keep the handle's y between −0.5 and 2.
 			if (!(button.position.y <= 2f))
 			{
-				int num2 = 2;
 				Vector3 position2 = button.position;
-				float num3 = num2;
-				position2.y = num3;
+				position2.y = 2f;
 				button.position = position2;
 			}
 			if (!(button.position.y >= -0.5f))
 			{
-				float num4 = -0.5f;
 				Vector3 position3 = button.position;
-				float num5 = num4;
-				position3.y = num5;
+				position3.y = -0.5f;
 				button.position = position3;
 			}
 			// One pull means rising above 1.5 and then dropping below 0; silkcheck stops a small
 			// jiggle near 0 from counting twice.
 			if (!(button.position.y <= 1.5f))
 				silkcheck = true;
-			if (!(button.position.y >= 0f) && silkcheck == flag)
+			if (!(button.position.y >= 0f) && silkcheck == true)
 			{
 				if (PlayerPrefs.GetInt("sfx") == 1)
 				{

@@ -40,7 +40,6 @@ public class formade : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f))
@@ -80,19 +79,15 @@ public class formade : MonoBehaviour
 				PlayerPrefs.SetInt("check1", 1);
 			}
 		}
-		if (check == flag)
+		if (check == true)
 		{
 			Vector3 mousePosition = Input.mousePosition;
 			Vector3 vector = cam.ScreenToWorldPoint(mousePosition);
-			float x = vector.x;
 			Vector3 position = button.position;
-			float num = x;
-			position.x = num;
+			position.x = vector.x;
 			button.position = position;
-			float y = vector.y;
 			Vector3 position2 = button.position;
-			float num2 = y;
-			position2.y = num2;
+			position2.y = vector.y;
 			button.position = position2;
 		}
 	}

@@ -14,13 +14,11 @@ public class leafbutton : MonoBehaviour {
     void Start () {
         // Moves the home marker to the button's starting x and y, keeping the marker's own z, so
         // the button can be snapped back here after a drop.
-        float b = button.position.x;
         Vector3 v1 = first.position;
-        v1.x = b;
+        v1.x = button.position.x;
         first.position = v1;
-        float c = button.position.y;
         Vector3 v3 = first.position;
-        v3.y = c;
+        v3.y = button.position.y;
         first.position = v3;
     }
 
@@ -43,13 +41,11 @@ public class leafbutton : MonoBehaviour {
                 Vector3 v = Input.mousePosition;
                 Vector3 v1 = cam.ScreenToWorldPoint(v);
             	Debug.Log(string.Empty+v1);
-                float b = v1.x;
                 Vector3 v2 = button.position;
-                v2.x = b;
+                v2.x = v1.x;
                 button.position = v2;
-                float c = v1.y;
                 Vector3 v3 = button.position;
-                v3.y = c;
+                v3.y = v1.y;
                 button.position = v3;
             }
 
@@ -68,23 +64,19 @@ public class leafbutton : MonoBehaviour {
 								// Phase 2 starts the leaf-eating delay in main1.
 								PlayerPrefs.SetInt("worm_phase",2);
 
-								float b = first.position.x;
 								Vector3 v2 = button.position;
-								v2.x = b;
+								v2.x = first.position.x;
 								button.position = v2;
-								float c = first.position.y;
 								Vector3 v3 = button.position;
-								v3.y = c;
+								v3.y = first.position.y;
 								button.position = v3;
 						}else if(button.position.x < 5){
                     			score += 1;
-								float b = first.position.x;
 								Vector3 v2 = button.position;
-								v2.x = b;
+								v2.x = first.position.x;
 								button.position = v2;
-								float c = first.position.y;
 								Vector3 v3 = button.position;
-								v3.y = c;
+								v3.y = first.position.y;
 								button.position = v3;
 						}
 				Debug.Log(string.Empty+score);

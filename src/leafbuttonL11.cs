@@ -78,13 +78,11 @@ public class leafbuttonL11 : MonoBehaviour {
 		if(check == true) {
 			Vector3 v = Input.mousePosition;
 			Vector3 v1 = cam.ScreenToWorldPoint(v);
-			float b = v1.x;
 			Vector3 v2 = button.position;
-			v2.x = b;
+			v2.x = v1.x;
 			button.position = v2;
-			float c = v1.y;
 			Vector3 v3 = button.position;
-			v3.y = c;
+			v3.y = v1.y;
 			button.position = v3;
 		}
     }

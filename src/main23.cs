@@ -140,9 +140,8 @@ public class main23 : MonoBehaviour
 		{
 			check = false;
 		}
-		bool flag = true;
 		// Counting stops at 22, so the thresholds below never see a larger value from swiping.
-		if (check == flag && count < 22)
+		if (check == true && count < 22)
 		{
 			Vector3 mousePosition = Input.mousePosition;
 			Vector3 vector = cam.ScreenToWorldPoint(mousePosition);
@@ -152,7 +151,7 @@ public class main23 : MonoBehaviour
 			{
 				silkcheck = true;
 			}
-			if (!(vector.x <= 1.5f) && silkcheck == flag)
+			if (!(vector.x <= 1.5f) && silkcheck == true)
 			{
 				if (PlayerPrefs.GetInt("sfx") == 1)
 				{
@@ -216,7 +215,7 @@ public class main23 : MonoBehaviour
 			finishbutton.gameObject.SetActive(true);
 		}
 		// Holding shows the pulled silk and reel pieces; releasing restores the resting set.
-		if (check == flag)
+		if (check == true)
 		{
 			silk11.gameObject.SetActive(false);
 			silk21.gameObject.SetActive(false);

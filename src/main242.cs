@@ -27,8 +27,7 @@ public class main242 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (main24.check == flag)
+		if (main24.check == true)
 		{
 			timecount += Time.deltaTime;
 		}

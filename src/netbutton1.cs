@@ -36,7 +36,6 @@ public class netbutton1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		RaycastHit hitInfo = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (GetComponent<Collider>().Raycast(ray, out hitInfo, 100f))
@@ -72,7 +71,7 @@ public class netbutton1 : MonoBehaviour
 				PlayerPrefs.SetInt("check1", 1);
 			}
 		}
-		if (check == flag)
+		if (check == true)
 		{
 			Vector3 mousePosition = Input.mousePosition;
 			Vector3 vector = cam.ScreenToWorldPoint(mousePosition);

@@ -40,12 +40,7 @@ public class soundtut1 : MonoBehaviour
 			sourceL.Play();
 			playsound = true;
 		}
-		bool stopSound = tutorial1.tutorial == 4;
-		if (!stopSound)
-		{
-			stopSound = tutorial1.tutorial == 16;
-		}
-		if (stopSound || tutorial1.tutorial == 20)
+		if (tutorial1.tutorial == 4 || tutorial1.tutorial == 16 || tutorial1.tutorial == 20)
 		{
 			sourceL.Stop();
 			playsound = false;

@@ -384,12 +384,7 @@ public class tutorial1 : MonoBehaviour
 			}
 		}
 		// Step 17 advances only on a left click, checked only while the counter is exactly 17.
-		bool tapped = tutorial == 17;
-		if (tapped)
-		{
-			tapped = Input.GetMouseButtonDown(0);
-		}
-		if (tapped)
+		if (tutorial == 17 && Input.GetMouseButtonDown(0))
 		{
 			tutorial = 18;
 			source.PlayOneShot(tap_sound, 1);

@@ -64,15 +64,13 @@ public class tutorial_drag31  : MonoBehaviour
 			buttonPosition.y = dragPosition.y;
 			button.position = buttonPosition;
 			if(button.position.y>2){
-				var df = 2;
 				dragPosition = button.position;
-				dragPosition.y = df;
+				dragPosition.y = 2;
 				button.position = dragPosition;
 			}
 			if(button.position.y<-0.5f){
-				var df2 = -0.5f;
 				dragPosition = button.position;
-				dragPosition.y = df2;
+				dragPosition.y = -0.5f;
 				button.position = dragPosition;
 			}
 			
