@@ -70,10 +70,6 @@ public class button41 : MonoBehaviour
 
 	public bool playsound2;
 
-	public button41()
-	{
-	}
-
 	public virtual void Start()
 	{
 		cir01.gameObject.GetComponent("Animator");

@@ -19,10 +19,6 @@ public class closesetting_button : MonoBehaviour
 
 	public GameObject closebt;
 
-	public closesetting_button()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

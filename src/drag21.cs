@@ -19,10 +19,6 @@ public class drag21 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public drag21()
-	{
-	}
-
 	public virtual void Start()
 	{
 		first.position = lava.position;

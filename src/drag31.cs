@@ -32,10 +32,6 @@ public class drag31 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public drag31()
-	{
-	}
-
 	public virtual void Start()
 	{
 		first.position = button.position;

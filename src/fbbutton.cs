@@ -14,10 +14,6 @@ public class fbbutton : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public fbbutton()
-	{
-	}
-
 	public virtual void Start()
 	{
 		loading.gameObject.SetActive(false);

@@ -37,10 +37,6 @@ public class final : MonoBehaviour
 
 	public GameObject bg05;
 
-	public final()
-	{
-	}
-
 	public virtual void Start()
 	{
 		score_1 = PlayerPrefs.GetInt("score1");

@@ -13,10 +13,6 @@ public class final24 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public final24()
-	{
-	}
-
 	public virtual void Start()
 	{
 		loading.gameObject.SetActive(false);

@@ -10,10 +10,6 @@ public class final_button : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public final_button()
-	{
-	}
-
 	public virtual void Start()
 	{
 		loading.gameObject.SetActive(false);

@@ -13,10 +13,6 @@ public class finish1 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public finish1()
-	{
-	}
-
 	public virtual void Start()
 	{
 		source.GetComponent(typeof(AudioSource));

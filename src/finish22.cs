@@ -13,10 +13,6 @@ public class finish22 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public finish22()
-	{
-	}
-
 	public virtual void Start()
 	{
 		source.GetComponent(typeof(AudioSource));

@@ -13,10 +13,6 @@ public class finish24 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public finish24()
-	{
-	}
-
 	public virtual void Start()
 	{
 		loading.gameObject.SetActive(false);

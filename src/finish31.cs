@@ -13,10 +13,6 @@ public class finish31 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public finish31()
-	{
-	}
-
 	public virtual void Start()
 	{
 		source.GetComponent(typeof(AudioSource));

@@ -13,10 +13,6 @@ public class finish32 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public finish32()
-	{
-	}
-
 	public virtual void Start()
 	{
 		source.GetComponent(typeof(AudioSource));

@@ -21,10 +21,6 @@ public class finish4 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public finish4()
-	{
-	}
-
 	public virtual void Start()
 	{
 		loading.gameObject.SetActive(false);

@@ -27,10 +27,6 @@ public class formade : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public formade()
-	{
-	}
-
 	public virtual void Start()
 	{
 		first.position = button.position;

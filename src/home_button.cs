@@ -1,6 +1,9 @@
 using System;
 using UnityEngine;
 
+/// <summary>
+/// Home button that returns to Menu.
+/// </summary>
 [Serializable]
 public class home_button : MonoBehaviour
 {
@@ -9,13 +12,6 @@ public class home_button : MonoBehaviour
 	public AudioSource source;
 
 	public AudioClip button_sound;
-
-	/// <summary>
-	/// Home button that returns to Menu.
-	/// </summary>
-	public home_button()
-	{
-	}
 
 	public virtual void Start()
 	{

@@ -23,14 +23,6 @@ public class intro : MonoBehaviour
 	[NonSerialized]
 	public static float timecount;
 
-	public intro()
-	{
-	}
-
-	static intro()
-	{
-	}
-
 	public virtual void Start()
 	{
 		B.gameObject.SetActive(false);

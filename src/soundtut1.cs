@@ -12,10 +12,6 @@ public class soundtut1 : MonoBehaviour
 
 	public AudioSource sourceL;
 
-	public soundtut1()
-	{
-	}
-
 	public virtual void Start()
 	{
 		sourceL = (AudioSource)GetComponent(typeof(AudioSource));

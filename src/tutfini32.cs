@@ -14,10 +14,6 @@ public class tutfini32 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public tutfini32()
-	{
-	}
-
 	public virtual void Start()
 	{
 		source.GetComponent(typeof(AudioSource));

@@ -14,10 +14,6 @@ public class tutfinish1 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public tutfinish1()
-	{
-	}
-
 	public virtual void Start()
 	{
 		source.GetComponent(typeof(AudioSource));

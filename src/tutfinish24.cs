@@ -14,10 +14,6 @@ public class tutfinish24 : MonoBehaviour
 
 	public AudioClip button_sound;
 
-	public tutfinish24()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Unlike the other finish buttons, this one hides the loading overlay itself on scene

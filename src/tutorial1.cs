@@ -117,14 +117,6 @@ public class tutorial1 : MonoBehaviour
 
 	public AudioClip tap_sound;
 
-	public tutorial1()
-	{
-	}
-
-	static tutorial1()
-	{
-	}
-
 	/// <summary>
 	/// Hides every prop, arrow, hint and finish panel so each step can reveal only its own objects.
 	/// </summary>
@@ -177,7 +169,7 @@ public class tutorial1 : MonoBehaviour
 		finishtop.gameObject.SetActive(false);
 		finishbutton.gameObject.SetActive(false);
 		finishclose.gameObject.SetActive(false);
-		// Reset here, not in the static constructor, which runs only once per session.
+		// Reset here, not in a static constructor, which runs only once per session.
 		tutorial = 0;
 		source.GetComponent(typeof(AudioSource));
 		AudioSource _source = GetComponent<AudioSource>();

@@ -29,14 +29,6 @@ public class tutorial21 : MonoBehaviour
 
 	public AudioClip tap_sound;
 
-	public tutorial21()
-	{
-	}
-
-	static tutorial21()
-	{
-	}
-
 	public virtual void Start()
 	{
 		arrow2.gameObject.SetActive(false);

@@ -46,10 +46,6 @@ public class tutorial22 : MonoBehaviour
 
 	public AudioClip tap_sound;
 
-	public tutorial22()
-	{
-	}
-
 	static tutorial22()
 	{
 		// Starts at 5000, a multiple of 5, so the first frame shown is waterA.

@@ -25,7 +25,6 @@ public class tutorial_buttonm1  : MonoBehaviour
 	public AudioClip tap_sound;
 	
 	
-	public tutorial_buttonm1() {}
 	public virtual void  Start () 
 	{		//first에 button 위치 저장
 		// Saves the start spot, so every release can snap the piece back here.
@@ -91,5 +90,4 @@ public class tutorial_buttonm1  : MonoBehaviour
 			button.position = buttonPosition;
 		}
 	}
-	public virtual void Main(){}
 }

@@ -26,7 +26,6 @@ public class tutorial_buttons1  : MonoBehaviour
 	public AudioClip tap_sound;
 	
 	
-	public tutorial_buttons1() {}
 	public virtual void  Start () 
 	{		//first에 button 위치 저장
 		// Start spot for snapping back after each release.
@@ -91,5 +90,4 @@ public class tutorial_buttons1  : MonoBehaviour
 			button.position = buttonPosition;
 		}
 	}
-	public virtual void Main(){}
 }

@@ -18,7 +18,6 @@ public class tutorial_drag211  : MonoBehaviour
 	public AudioSource source;	
     	public AudioClip button_sound;
 	
-	public tutorial_drag211() {}
 	public virtual void  Start () {
 		// Start of the drag; it becomes the new rest spot after any drop on a target.
 		first.position = lava.position;
@@ -81,5 +80,4 @@ public class tutorial_drag211  : MonoBehaviour
 			lava.position = lavaPosition;
 		}
 	}
-	public virtual void Main(){}
 }

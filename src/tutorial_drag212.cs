@@ -18,7 +18,6 @@ public class tutorial_drag212  : MonoBehaviour
 	public AudioSource source;	
     	public AudioClip button_sound;
 	
-	public tutorial_drag212() {}
 	public virtual void  Start () {
 		// Rest spot, updated whenever a drop lands on a target.
 		first.position = lava.position;
@@ -82,5 +81,4 @@ public class tutorial_drag212  : MonoBehaviour
 			lava.position = lavaPosition;
 		}
 	}
-	public virtual void Main(){}
 }

@@ -17,7 +17,6 @@ public class tutorial_drag213  : MonoBehaviour
 	public AudioSource source;	
     	public AudioClip button_sound;
 	
-	public tutorial_drag213() {}
 	public virtual void  Start () {
 		// Rest spot, moved to each drop that lands on a target.
 		first.position = lava.position;
@@ -79,5 +78,4 @@ public class tutorial_drag213  : MonoBehaviour
 			lava.position = lavaPosition;
 		}
 	}
-	public virtual void Main(){}
 }

@@ -25,7 +25,6 @@ public class tutorial_drag31  : MonoBehaviour
 	public AudioSource source;	
     	public AudioClip button_sound;
 	
-	public tutorial_drag31() {}
 	public virtual void  Start () {
 		// Home spot; releasing the pointer anywhere snaps back here.
 		first.position = button.position;
@@ -103,5 +102,4 @@ public class tutorial_drag31  : MonoBehaviour
 				nextbutton.gameObject.SetActive(true);}
 		}
 	}
-	public virtual void Main(){}
 }

@@ -17,7 +17,6 @@ public class tutorial_finish22  : MonoBehaviour
     	public AudioClip button_sound;
 	
 	
-	public tutorial_finish22() {}
 	public virtual void  Start () {
 		source.GetComponent(typeof(AudioSource));
 	}
@@ -36,5 +35,4 @@ public class tutorial_finish22  : MonoBehaviour
 	
 		}
 	}
-	public virtual void Main(){}
 }

@@ -24,7 +24,6 @@ public class tutorial_finish24  : MonoBehaviour
 
 	
 	
-	public tutorial_finish24() {}
 	public virtual void  Start () {
 		// Loading starts hidden and is shown on tap.
 		loading.gameObject.SetActive(false);
@@ -49,5 +48,4 @@ public class tutorial_finish24  : MonoBehaviour
 			
 		}
 	}
-	public virtual void Main(){}
 }

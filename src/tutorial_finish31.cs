@@ -16,7 +16,6 @@ public class tutorial_finish31  : MonoBehaviour
 	public AudioClip button_sound;
 	
 	
-	public tutorial_finish31() {}
 	public virtual void  Start () {
 		
 	}
@@ -31,5 +30,4 @@ public class tutorial_finish31  : MonoBehaviour
 				Application.LoadLevel("tutorial3-2");
 		}
 	}
-	public virtual void Main(){}
 }

@@ -24,7 +24,6 @@ public class tutorial_formade1  : MonoBehaviour
 	public AudioClip tap_sound;
 	
 	
-	public tutorial_formade1() {}
 	public virtual void  Start () 
 	{		//first에 button 위치 저장
 		first.position = button.position;
@@ -83,5 +82,4 @@ public class tutorial_formade1  : MonoBehaviour
 			button.position = buttonPosition;
 		}
 	}
-	public virtual void Main(){}
 }

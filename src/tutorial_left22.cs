@@ -15,7 +15,6 @@ public class tutorial_left22  : MonoBehaviour
 	public AudioSource source;
     	public AudioClip button_sound;
 	
-	public tutorial_left22() {}
 	public virtual void  Start () {
 		buttonanim = (Animator)button.gameObject.GetComponent("Animator");
 		//audio
@@ -39,5 +38,4 @@ public class tutorial_left22  : MonoBehaviour
 		}
 		
 	}
-	public virtual void Main(){}
 }
