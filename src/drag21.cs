@@ -63,12 +63,12 @@ public class drag21 : MonoBehaviour
 		if (check == true)
 		{
 			Vector3 mousePosition = Input.mousePosition;
-			Vector3 vector = cam.ScreenToWorldPoint(mousePosition);
+			Vector3 dragPosition = cam.ScreenToWorldPoint(mousePosition);
 			Vector3 position = lava.position;
-			position.x = vector.x;
+			position.x = dragPosition.x;
 			lava.position = position;
 			Vector3 position2 = lava.position;
-			position2.y = vector.y;
+			position2.y = dragPosition.y;
 			lava.position = position2;
 		}
 	}

@@ -46,9 +46,9 @@ public class final : MonoBehaviour
 		score_4 = PlayerPrefs.GetInt("score4");
 		// The plain mean of the four scores, e.g. 40, 80, 60 and 84 give 264 / 4 = 66.
 		score_total = (score_1 + score_2 + score_3 + score_4) / 4f;
-		AudioSource component = GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
-			component.Play();
+			audio.Play();
 	}
 
 	public virtual void Update()

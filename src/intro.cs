@@ -31,8 +31,8 @@ public class intro : MonoBehaviour
 		timecount = 0;
 		// Entering the intro sets "tutorial" to 1.
 		PlayerPrefs.SetInt("tutorial", 1);
-		AudioSource component = GetComponent<AudioSource>();
-		component.Play();
+		AudioSource audio = GetComponent<AudioSource>();
+		audio.Play();
 	}
 
 	public virtual void Update()

@@ -14,12 +14,12 @@ public class leafbutton : MonoBehaviour {
     void Start () {
         // Moves the home marker to the button's starting x and y, keeping the marker's own z, so
         // the button can be snapped back here after a drop.
-        Vector3 v1 = first.position;
-        v1.x = button.position.x;
-        first.position = v1;
-        Vector3 v3 = first.position;
-        v3.y = button.position.y;
-        first.position = v3;
+        Vector3 position = first.position;
+        position.x = button.position.x;
+        first.position = position;
+        Vector3 position2 = first.position;
+        position2.y = button.position.y;
+        first.position = position2;
     }
 
     // Update is called once per frame
@@ -38,15 +38,15 @@ public class leafbutton : MonoBehaviour {
             if (Input.GetMouseButton (0) && PlayerPrefs.GetInt("button")==1) {
                 // Dragging follows the pointer only while it stays over the collider; a fast move
                 // off the button stops the drag.
-                Vector3 v = Input.mousePosition;
-                Vector3 v1 = cam.ScreenToWorldPoint(v);
-            	Debug.Log(string.Empty+v1);
-                Vector3 v2 = button.position;
-                v2.x = v1.x;
-                button.position = v2;
-                Vector3 v3 = button.position;
-                v3.y = v1.y;
-                button.position = v3;
+                Vector3 mousePosition = Input.mousePosition;
+                Vector3 dragPosition = cam.ScreenToWorldPoint(mousePosition);
+            	Debug.Log(string.Empty+dragPosition);
+                Vector3 position = button.position;
+                position.x = dragPosition.x;
+                button.position = position;
+                Vector3 position2 = button.position;
+                position2.y = dragPosition.y;
+                button.position = position2;
             }
 
             // Click up
@@ -64,20 +64,20 @@ public class leafbutton : MonoBehaviour {
 								// Phase 2 starts the leaf-eating delay in main1.
 								PlayerPrefs.SetInt("worm_phase",2);
 
-								Vector3 v2 = button.position;
-								v2.x = first.position.x;
-								button.position = v2;
-								Vector3 v3 = button.position;
-								v3.y = first.position.y;
-								button.position = v3;
+								Vector3 position = button.position;
+								position.x = first.position.x;
+								button.position = position;
+								Vector3 position2 = button.position;
+								position2.y = first.position.y;
+								button.position = position2;
 						}else if(button.position.x < 5){
                     			score += 1;
-								Vector3 v2 = button.position;
-								v2.x = first.position.x;
-								button.position = v2;
-								Vector3 v3 = button.position;
-								v3.y = first.position.y;
-								button.position = v3;
+								Vector3 position = button.position;
+								position.x = first.position.x;
+								button.position = position;
+								Vector3 position2 = button.position;
+								position2.y = first.position.y;
+								button.position = position2;
 						}
 				Debug.Log(string.Empty+score);
         }

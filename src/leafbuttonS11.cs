@@ -71,14 +71,14 @@ public class leafbuttonS11 : MonoBehaviour {
 		
 		// Click down
 		if(check == true) {
-			Vector3 v = Input.mousePosition;
-			Vector3 v1 = cam.ScreenToWorldPoint(v);
-			Vector3 v2 = button.position;
-			v2.x = v1.x;
-			button.position = v2;
-			Vector3 v3 = button.position;
-			v3.y = v1.y;
-			button.position = v3;
+			Vector3 mousePosition = Input.mousePosition;
+			Vector3 dragPosition = cam.ScreenToWorldPoint(mousePosition);
+			Vector3 position = button.position;
+			position.x = dragPosition.x;
+			button.position = position;
+			Vector3 position2 = button.position;
+			position2.y = dragPosition.y;
+			button.position = position2;
 		}
 	}
 }

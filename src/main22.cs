@@ -31,11 +31,11 @@ public class main22 : MonoBehaviour
 		waterD.gameObject.SetActive(false);
 		waterE.gameObject.SetActive(false);
 		loading.gameObject.SetActive(false);
-		AudioSource component = GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		// Any value other than 1, including a missing key read as 0, leaves the music off.
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
-			component.Play();
+			audio.Play();
 		}
 	}
 

@@ -118,10 +118,10 @@ public class main23 : MonoBehaviour
 		silk08.gameObject.GetComponent("Animator");
 		silk09.gameObject.GetComponent("Animator");
 		silk10.gameObject.GetComponent("Animator");
-		AudioSource component = GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
-			component.Play();
+			audio.Play();
 		}
 		source.GetComponent(typeof(AudioSource));
 	}
@@ -144,14 +144,14 @@ public class main23 : MonoBehaviour
 		if (check == true && count < 22)
 		{
 			Vector3 mousePosition = Input.mousePosition;
-			Vector3 vector = cam.ScreenToWorldPoint(mousePosition);
+			Vector3 dragPosition = cam.ScreenToWorldPoint(mousePosition);
 			// Reaching x below -1.5 arms the swipe; crossing x above 1.5 then counts it once and
 			// disarms, so one swipe needs both sides, e.g. -2 then 2 gives one count.
-			if (!(vector.x >= -1.5f))
+			if (!(dragPosition.x >= -1.5f))
 			{
 				silkcheck = true;
 			}
-			if (!(vector.x <= 1.5f) && silkcheck == true)
+			if (!(dragPosition.x <= 1.5f) && silkcheck == true)
 			{
 				if (PlayerPrefs.GetInt("sfx") == 1)
 				{

@@ -18,10 +18,10 @@ public class main242 : MonoBehaviour
 	{
 		loading.gameObject.SetActive(false);
 		finishbutton.gameObject.SetActive(false);
-		AudioSource component = GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
-			component.Play();
+			audio.Play();
 		}
 	}
 

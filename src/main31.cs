@@ -43,10 +43,10 @@ public class main31 : MonoBehaviour
 		PlayerPrefs.SetInt("Base", 0);
 		PlayerPrefs.SetInt("Soda", 0);
 		PlayerPrefs.SetInt("Soap", 0);
-		AudioSource component = GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
-			component.Play();
+			audio.Play();
 		}
 	}
 

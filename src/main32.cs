@@ -43,10 +43,10 @@ public class main32 : MonoBehaviour
 		C1.gameObject.SetActive(false);
 		D1.gameObject.SetActive(false);
 		E1.gameObject.SetActive(false);
-		AudioSource component = GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
-			component.Play();
+			audio.Play();
 		}
 	}
 

@@ -37,10 +37,10 @@ public class mainMenu : MonoBehaviour
 		town4.gameObject.SetActive(false);
 		town4l.gameObject.SetActive(false);
 		loading.gameObject.SetActive(false);
-		AudioSource component = GetComponent<AudioSource>();
+		AudioSource audio = GetComponent<AudioSource>();
 		if (PlayerPrefs.GetInt("bgm") == 1)
 		{
-			component.Play();
+			audio.Play();
 		}
 	}
 

@@ -74,12 +74,12 @@ public class netbutton1 : MonoBehaviour
 		if (check == true)
 		{
 			Vector3 mousePosition = Input.mousePosition;
-			Vector3 vector = cam.ScreenToWorldPoint(mousePosition);
+			Vector3 dragPosition = cam.ScreenToWorldPoint(mousePosition);
 			Vector3 position = button.position;
-			position.x = vector.x;
+			position.x = dragPosition.x;
 			button.position = position;
 			Vector3 position2 = button.position;
-			position2.y = vector.y;
+			position2.y = dragPosition.y;
 			button.position = position2;
 		}
 	}

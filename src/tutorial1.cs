@@ -172,8 +172,8 @@ public class tutorial1 : MonoBehaviour
 		// Reset here, not in a static constructor, which runs only once per session.
 		tutorial = 0;
 		source.GetComponent(typeof(AudioSource));
-		AudioSource _source = GetComponent<AudioSource>();
-		_source.Play();
+		AudioSource audio = GetComponent<AudioSource>();
+		audio.Play();
 	}
 
 	/// <summary>

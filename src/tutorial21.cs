@@ -41,8 +41,8 @@ public class tutorial21 : MonoBehaviour
 		PlayerPrefs.SetInt("check", 1);
 		tutorial = 0;
 		source.GetComponent(typeof(AudioSource));
-		AudioSource _source = GetComponent<AudioSource>();
-		_source.Play();
+		AudioSource audio = GetComponent<AudioSource>();
+		audio.Play();
 	}
 
 	public virtual void Update()

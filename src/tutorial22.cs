@@ -67,8 +67,8 @@ public class tutorial22 : MonoBehaviour
 		loading.gameObject.SetActive(false);
 		tutorial = 0;
 		source.GetComponent(typeof(AudioSource));
-		AudioSource _source = GetComponent<AudioSource>();
-		_source.Play();
+		AudioSource audio = GetComponent<AudioSource>();
+		audio.Play();
 	}
 
 	public virtual void Update()

@@ -36,8 +36,8 @@ public class tutorial31 : MonoBehaviour
 		loading.gameObject.SetActive(false);
 		tutorial = 0;
 		source.GetComponent(typeof(AudioSource));
-		AudioSource _source = GetComponent<AudioSource>();
-		_source.Play();
+		AudioSource audio = GetComponent<AudioSource>();
+		audio.Play();
 	}
 
 	public virtual void Update()

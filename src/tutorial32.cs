@@ -64,8 +64,8 @@ public class tutorial32 : MonoBehaviour
 		finishclose.gameObject.SetActive(false);
 		tutorial = 0;
 		source.GetComponent(typeof(AudioSource));
-		AudioSource _source = GetComponent<AudioSource>();
-		_source.Play();
+		AudioSource audio = GetComponent<AudioSource>();
+		audio.Play();
 	}
 
 	public virtual void Update()

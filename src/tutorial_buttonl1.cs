@@ -66,14 +66,14 @@ public class tutorial_buttonl1 : MonoBehaviour
 		}
 		if (check == true)
 		{
-			Vector3 position = Input.mousePosition;
-			Vector3 vector = cam.ScreenToWorldPoint(position);
-			Vector3 vector2 = button.position;
-			vector2.x = vector.x;
-			button.position = vector2;
-			Vector3 vector4 = button.position;
-			vector4.y = vector.y;
-			button.position = vector4;
+			Vector3 mousePosition = Input.mousePosition;
+			Vector3 dragPosition = cam.ScreenToWorldPoint(mousePosition);
+			Vector3 position = button.position;
+			position.x = dragPosition.x;
+			button.position = position;
+			Vector3 position2 = button.position;
+			position2.y = dragPosition.y;
+			button.position = position2;
 		}
 	}
 }
