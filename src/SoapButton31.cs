@@ -48,7 +48,7 @@ public AudioClip button_sound;
 			if (Input.GetMouseButtonUp(0)){
 
 				//for backbutton
-				if( !( (button.position.x+2.1f)*(button.position.x+2.1f) + (button.position.y+0.21f) * (button.position.y+0.21f) > 9 ) 
+				if( (button.position.x+2.1f)*(button.position.x+2.1f) + (button.position.y+0.21f) * (button.position.y+0.21f) <= 9 
 						&& PlayerPrefs.GetInt("check30")==0 
 					){ 
 				soapanim.gameObject.SetActive(true);

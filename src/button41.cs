@@ -106,7 +106,7 @@ public class button41 : MonoBehaviour
 			source.pitch = Time.timeScale;
 			// Beats begin 8.3 seconds after play starts and run while i is 0 to 9, giving ten
 			// beats in all.
-			if (!(timecount < 8.3f) && i <= 9)
+			if (timecount >= 8.3f && i <= 9)
 			{
 				cir01anim.SetTrigger("play");
 				timecount1 += Time.deltaTime;
@@ -115,7 +115,7 @@ public class button41 : MonoBehaviour
 				{
 					// The windows are nested, widest last: 2.5 to 3.1 s is Perfect, 2 to 3.5 s is
 					// Cool, 1 to 3.7 s is Bad, and earlier taps are ignored.
-					if (!(timecount1 < 2.5f) && !(timecount1 > 3.1f))
+					if (timecount1 >= 2.5f && timecount1 <= 3.1f)
 					{
 						if (PlayerPrefs.GetInt("sfx") == 1)
 						{
@@ -126,7 +126,7 @@ public class button41 : MonoBehaviour
 						perfect_c++;
 						j = true;
 					}
-					else if (!(timecount1 < 2f) && !(timecount1 > 3.5f))
+					else if (timecount1 >= 2f && timecount1 <= 3.5f)
 					{
 						if (PlayerPrefs.GetInt("sfx") == 1)
 						{
@@ -137,7 +137,7 @@ public class button41 : MonoBehaviour
 						cool_c++;
 						j = true;
 					}
-					else if (!(timecount1 < 1f) && !(timecount1 > 3.7f))
+					else if (timecount1 >= 1f && timecount1 <= 3.7f)
 					{
 						if (PlayerPrefs.GetInt("sfx") == 1)
 						{
@@ -151,7 +151,7 @@ public class button41 : MonoBehaviour
 				}
 				// An ungraded beat that reaches 3.8 s counts as a Miss just before the beat
 				// resets.
-				if (!(timecount1 < 3.8f) && !j)
+				if (timecount1 >= 3.8f && !j)
 				{
 					Debug.Log("Miss");
 					miss_c++;
@@ -159,7 +159,7 @@ public class button41 : MonoBehaviour
 				}
 				// Reset the beat timer and move to the next beat; after the tenth beat i becomes
 				// 10 and the result shows.
-				if (!(timecount1 < 3.8f))
+				if (timecount1 >= 3.8f)
 				{
 					timecount1 = 0f;
 					i++;
@@ -177,7 +177,7 @@ public class button41 : MonoBehaviour
 			// Feedback stays visible for 1.35 s and is then hidden all at once.
 			if (perfect.gameObject.activeInHierarchy == true || cool.gameObject.activeInHierarchy == true || bad.gameObject.activeInHierarchy == true || miss.gameObject.activeInHierarchy == true)
 				timecount2 += Time.deltaTime;
-			if (!(timecount2 < 1.35f))
+			if (timecount2 >= 1.35f)
 			{
 				perfect.gameObject.SetActive(false);
 				cool.gameObject.SetActive(false);

@@ -50,9 +50,9 @@ public class drag21 : MonoBehaviour
 				}
 				// The circles have radius √4.5 ≈ 2.12, centred on (2.98, −0.67) and (−2.81,
 				// −0.66); a drop outside both snaps back to the last accepted spot.
-				if (!((lava.position.x - 2.98f) * (lava.position.x - 2.98f) + (lava.position.y + 0.67f) * (lava.position.y + 0.67f) > 4.5f))
+				if ((lava.position.x - 2.98f) * (lava.position.x - 2.98f) + (lava.position.y + 0.67f) * (lava.position.y + 0.67f) <= 4.5f)
 					first.position = lava.position;
-				else if (!((lava.position.x + 2.81f) * (lava.position.x + 2.81f) + (lava.position.y + 0.66f) * (lava.position.y + 0.66f) > 4.5f))
+				else if ((lava.position.x + 2.81f) * (lava.position.x + 2.81f) + (lava.position.y + 0.66f) * (lava.position.y + 0.66f) <= 4.5f)
 					first.position = lava.position;
 				else
 					lava.position = first.position;

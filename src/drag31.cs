@@ -61,13 +61,13 @@ public class drag31 : MonoBehaviour
 			position.y = y;
 			button.position = position;
 			// Keep the handle's y between −0.5 and 2.
-			if (!(button.position.y <= 2f))
+			if (button.position.y > 2f)
 			{
 				Vector3 position2 = button.position;
 				position2.y = 2f;
 				button.position = position2;
 			}
-			if (!(button.position.y >= -0.5f))
+			if (button.position.y < -0.5f)
 			{
 				Vector3 position3 = button.position;
 				position3.y = -0.5f;
@@ -75,9 +75,9 @@ public class drag31 : MonoBehaviour
 			}
 			// One pull means rising above 1.5 and then dropping below 0; silkcheck stops a small
 			// jiggle near 0 from counting twice.
-			if (!(button.position.y <= 1.5f))
+			if (button.position.y > 1.5f)
 				silkcheck = true;
-			if (!(button.position.y >= 0f) && silkcheck == true)
+			if (button.position.y < 0f && silkcheck == true)
 			{
 				if (PlayerPrefs.GetInt("sfx") == 1)
 				{
@@ -95,7 +95,7 @@ public class drag31 : MonoBehaviour
 			silkafter.gameObject.SetActive(true);
 			wink.gameObject.SetActive(true);
 			timecount += Time.deltaTime;
-			if (!(timecount < 3f))
+			if (timecount >= 3f)
 				nextbutton.gameObject.SetActive(true);
 		}
 	}

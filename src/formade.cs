@@ -55,7 +55,7 @@ public class formade : MonoBehaviour
 			{
 				// The target circle has radius 3 and centre (−2.1, −0.21); check2 means only the
 				// first valid drop scores.
-				if (!((button.position.x + 2.1f) * (button.position.x + 2.1f) + (button.position.y + 0.21f) * (button.position.y + 0.21f) > 9f) && !check2)
+				if ((button.position.x + 2.1f) * (button.position.x + 2.1f) + (button.position.y + 0.21f) * (button.position.y + 0.21f) <= 9f && !check2)
 				{
 					formadeanim.SetTrigger("powder");
 					// Lower "worm_growth" gives more points: 1 or less adds 40, 2 or 3 adds 30,

@@ -40,7 +40,7 @@ public class intro : MonoBehaviour
 		timecount += Time.deltaTime;
 		// From 31.2 s on, this runs every frame, keeping B and the button shown and A and skip
 		// hidden.
-		if (!(timecount < 31.2f))
+		if (timecount >= 31.2f)
 		{
 			A.gameObject.SetActive(false);
 			B.gameObject.SetActive(true);

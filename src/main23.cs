@@ -147,11 +147,11 @@ public class main23 : MonoBehaviour
 			Vector3 dragPosition = cam.ScreenToWorldPoint(mousePosition);
 			// Reaching x below -1.5 arms the swipe; crossing x above 1.5 then counts it once and
 			// disarms, so one swipe needs both sides, e.g. -2 then 2 gives one count.
-			if (!(dragPosition.x >= -1.5f))
+			if (dragPosition.x < -1.5f)
 			{
 				silkcheck = true;
 			}
-			if (!(dragPosition.x <= 1.5f) && silkcheck == true)
+			if (dragPosition.x > 1.5f && silkcheck == true)
 			{
 				if (PlayerPrefs.GetInt("sfx") == 1)
 				{

@@ -32,7 +32,7 @@ public class main242 : MonoBehaviour
 			timecount += Time.deltaTime;
 		}
 		// timecount is never reset here, so the button stays shown after it first appears.
-		if (!(timecount < 7f))
+		if (timecount >= 7f)
 		{
 			finishbutton.gameObject.SetActive(true);
 		}

@@ -62,7 +62,7 @@ public class main31 : MonoBehaviour
 			// check30 is 1 while a step runs and 0 once it ends, for other scripts to read.
 			PlayerPrefs.SetInt("check30", 1);
 			basewater.SetTrigger("base");
-			if (!(timecount < 6.6f))
+			if (timecount >= 6.6f)
 			{
 				baseanim.gameObject.SetActive(false);
 				PlayerPrefs.SetInt("check30", 0);
@@ -75,7 +75,7 @@ public class main31 : MonoBehaviour
 			timecount += Time.deltaTime;
 			PlayerPrefs.SetInt("check30", 1);
 			sodawater.SetTrigger("soda");
-			if (!(timecount < 6.6f))
+			if (timecount >= 6.6f)
 			{
 				sodaanim.gameObject.SetActive(false);
 				PlayerPrefs.SetInt("check30", 0);
@@ -89,7 +89,7 @@ public class main31 : MonoBehaviour
 			PlayerPrefs.SetInt("check30", 1);
 			// The soap step lasts 9.3 seconds against 6.6 for the others and sets no animator
 			// trigger here.
-			if (!(timecount < 9.3f))
+			if (timecount >= 9.3f)
 			{
 				soapanim.gameObject.SetActive(false);
 				PlayerPrefs.SetInt("check30", 0);

@@ -60,7 +60,7 @@ public class netbutton1 : MonoBehaviour
 			{
 				// Drop zone is a circle of radius 3 around (-2.1, -0.21); e.g. at (0, 0) the
 				// squared distance is 4.41 + 0.0441, under 9, so it counts.
-				if (!((button.position.x + 2.1f) * (button.position.x + 2.1f) + (button.position.y + 0.21f) * (button.position.y + 0.21f) > 9f) && PlayerPrefs.GetInt("dirty") >= 1)
+				if ((button.position.x + 2.1f) * (button.position.x + 2.1f) + (button.position.y + 0.21f) * (button.position.y + 0.21f) <= 9f && PlayerPrefs.GetInt("dirty") >= 1)
 				{
 					net.gameObject.SetActive(true);
 					PlayerPrefs.SetInt("Net", 1);

@@ -187,7 +187,7 @@ public class tutorial1 : MonoBehaviour
 			text1.gameObject.SetActive(true);
 			timecount += Time.deltaTime;
 			// After 3 s the intro text gives way to step 1, with a tap sound as the cue.
-			if (!(timecount < 3))
+			if (timecount >= 3)
 			{
 				timecount = 0;
 				tutorial = 1;
@@ -201,14 +201,14 @@ public class tutorial1 : MonoBehaviour
 			text1.gameObject.SetActive(false);
 			arrow1.gameObject.SetActive(true);
 			timecount += Time.deltaTime;
-			if (!(timecount > 3))
+			if (timecount <= 3)
 			{
 				text2.gameObject.SetActive(true);
 				text11.gameObject.SetActive(false);
 			}
 			else
 			{
-				if (!(timecount > 6))
+				if (timecount <= 6)
 				{
 					text2.gameObject.SetActive(false);
 					text11.gameObject.SetActive(true);
@@ -217,7 +217,7 @@ public class tutorial1 : MonoBehaviour
 				{
 					// The 9 s bound is only reached by a frame longer than about 3 s; then neither
 					// text changes and the timer keeps climbing.
-					if (!(timecount > 9))
+					if (timecount <= 9)
 					{
 						text2.gameObject.SetActive(true);
 						text11.gameObject.SetActive(false);
@@ -232,7 +232,7 @@ public class tutorial1 : MonoBehaviour
 		{
 			arrow1.gameObject.SetActive(false);
 			timecount += Time.deltaTime;
-			if (!(timecount < 2.5f))
+			if (timecount >= 2.5f)
 			{
 				tutorial = 3;
 				timecount = 0;
@@ -251,23 +251,23 @@ public class tutorial1 : MonoBehaviour
 		{
 			arrow2.gameObject.SetActive(false);
 			timecount += Time.deltaTime;
-			if (!(timecount < 2))
+			if (timecount >= 2)
 			{
 				leafs1.gameObject.SetActive(false);
 			}
-			if (!(timecount < 4))
+			if (timecount >= 4)
 			{
 				leafs2.gameObject.SetActive(false);
 			}
-			if (!(timecount < 6))
+			if (timecount >= 6)
 			{
 				leafs3.gameObject.SetActive(false);
 			}
-			if (!(timecount < 8))
+			if (timecount >= 8)
 			{
 				leafs4.gameObject.SetActive(false);
 			}
-			if (!(timecount < 8.5f))
+			if (timecount >= 8.5f)
 			{
 				timecount = 0;
 				tutorial = 5;
@@ -286,7 +286,7 @@ public class tutorial1 : MonoBehaviour
 			text3.gameObject.SetActive(false);
 			text4.gameObject.SetActive(true);
 			timecount += Time.deltaTime;
-			if (!(timecount < 3))
+			if (timecount >= 3)
 			{
 				tutorial = 7;
 				timecount = 0;
@@ -304,7 +304,7 @@ public class tutorial1 : MonoBehaviour
 		{
 			arrow3.gameObject.SetActive(false);
 			timecount += Time.deltaTime;
-			if (!(timecount < 1))
+			if (timecount >= 1)
 			{
 				arrow4.gameObject.SetActive(true);
 				timecount = 0;
@@ -339,7 +339,7 @@ public class tutorial1 : MonoBehaviour
 			text5.gameObject.SetActive(false);
 			text6.gameObject.SetActive(true);
 			timecount += Time.deltaTime;
-			if (!(timecount < 3))
+			if (timecount >= 3)
 			{
 				tutorial = 15;
 				timecount = 0;
@@ -357,19 +357,19 @@ public class tutorial1 : MonoBehaviour
 		{
 			arrow9.gameObject.SetActive(false);
 			timecount += Time.deltaTime;
-			if (!(timecount < 2))
+			if (timecount >= 2)
 			{
 				leafm1.gameObject.SetActive(false);
 			}
-			if (!(timecount < 5))
+			if (timecount >= 5)
 			{
 				leafm2.gameObject.SetActive(false);
 			}
-			if (!(timecount < 8))
+			if (timecount >= 8)
 			{
 				leafm3.gameObject.SetActive(false);
 			}
-			if (!(timecount < 8.5f))
+			if (timecount >= 8.5f)
 			{
 				tutorial = 17;
 				timecount = 0;
@@ -388,7 +388,7 @@ public class tutorial1 : MonoBehaviour
 			text7.gameObject.SetActive(false);
 			text8.gameObject.SetActive(true);
 			timecount += Time.deltaTime;
-			if (!(timecount < 3))
+			if (timecount >= 3)
 			{
 				tutorial = 19;
 				timecount = 0;
@@ -406,23 +406,23 @@ public class tutorial1 : MonoBehaviour
 		{
 			arrow10.gameObject.SetActive(false);
 			timecount += Time.deltaTime;
-			if (!(timecount < 2))
+			if (timecount >= 2)
 			{
 				leafl1.gameObject.SetActive(false);
 			}
-			if (!(timecount < 4))
+			if (timecount >= 4)
 			{
 				leafl2.gameObject.SetActive(false);
 			}
-			if (!(timecount < 6))
+			if (timecount >= 6)
 			{
 				leafl3.gameObject.SetActive(false);
 			}
-			if (!(timecount < 8))
+			if (timecount >= 8)
 			{
 				leafl4.gameObject.SetActive(false);
 			}
-			if (!(timecount < 8.5f))
+			if (timecount >= 8.5f)
 			{
 				timecount = 0;
 				tutorial = 21;
@@ -436,7 +436,7 @@ public class tutorial1 : MonoBehaviour
 			text9.gameObject.SetActive(false);
 			text10.gameObject.SetActive(true);
 			timecount += Time.deltaTime;
-			if (!(timecount < 3))
+			if (timecount >= 3)
 			{
 				// Stores 2 under "tutorial" once the last step has been reached.
 				PlayerPrefs.SetInt("tutorial", 2);

@@ -52,7 +52,7 @@ public class tutorial21 : MonoBehaviour
 			text1.gameObject.SetActive(true);
 			timecount += Time.deltaTime;
 			// The timer is not reset, so after 3 s step 1 takes over and this block stops running.
-			if (!(timecount < 3))
+			if (timecount >= 3)
 			{
 				tutorial = 1;
 				source.PlayOneShot(tap_sound, 1);

@@ -131,7 +131,7 @@ public class tutorial22 : MonoBehaviour
 		{
 			text1.gameObject.SetActive(true);
 			timecount += Time.deltaTime;
-			if (!(timecount < 3))
+			if (timecount >= 3)
 			{
 				tutorial = 1;
 				source.PlayOneShot(tap_sound, 1);

@@ -32,7 +32,7 @@ public class tutorial242 : main242
 	public override void Update()
 	{
 		base.Update();
-		if (!(timecount < 7f))
+		if (timecount >= 7f)
 		{
 			tutorial = 2;
 		}

@@ -45,7 +45,7 @@ public class tutorial31 : MonoBehaviour
 		if (tutorial == 0)
 		{
 			timecount += Time.deltaTime;
-			if (!(timecount < 3))
+			if (timecount >= 3)
 			{
 				text1.gameObject.SetActive(false);
 				timecount = 0;
@@ -57,7 +57,7 @@ public class tutorial31 : MonoBehaviour
 		if (tutorial == 2)
 		{
 			timecount += Time.deltaTime;
-			if (!(timecount < 9.3f))
+			if (timecount >= 9.3f)
 			{
 				soapanim.gameObject.SetActive(false);
 				timecount = 0;
@@ -69,7 +69,7 @@ public class tutorial31 : MonoBehaviour
 		if (tutorial == 4)
 		{
 			timecount += Time.deltaTime;
-			if (!(timecount < 6.6f))
+			if (timecount >= 6.6f)
 			{
 				sodaanim.gameObject.SetActive(false);
 				timecount = 0;

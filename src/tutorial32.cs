@@ -92,7 +92,7 @@ public class tutorial32 : MonoBehaviour
 			text3.gameObject.SetActive(tutorial == 2);
 			text4.gameObject.SetActive(tutorial == 3);
 			timecount += Time.deltaTime;
-			if (!(timecount < 3))
+			if (timecount >= 3)
 			{
 				timecount = 0;
 				tutorial++;

@@ -132,7 +132,7 @@ public class tutorial_button4 : MonoBehaviour
 		if (tutorial == 0)
 		{
 			timecount += Time.deltaTime;
-			if (!(timecount < 3f))
+			if (timecount >= 3f)
 			{
 				tutorial = 1;
 				timecount = 0f;
@@ -146,13 +146,13 @@ public class tutorial_button4 : MonoBehaviour
 			timecount += Time.deltaTime;
 			// This is true on every frame between 2 s and 4 s, so play1 is triggered repeatedly
 			// until the step changes.
-			if (!(timecount < 2f))
+			if (timecount >= 2f)
 			{
 				cir01anim.SetTrigger("play1");
 				text1.gameObject.SetActive(false);
 				text2.gameObject.SetActive(true);
 			}
-			if (!(timecount < 4f))
+			if (timecount >= 4f)
 			{
 				text2.gameObject.SetActive(false);
 				text3.gameObject.SetActive(true);
@@ -175,7 +175,7 @@ public class tutorial_button4 : MonoBehaviour
 		if (tutorial == 4)
 		{
 			timecount += Time.deltaTime;
-			if (!(timecount < 3f))
+			if (timecount >= 3f)
 			{
 				tutorial = 5;
 				source.PlayOneShot(tap_sound, 1f);
@@ -194,7 +194,7 @@ public class tutorial_button4 : MonoBehaviour
 			{
 				// The windows nest: perfect is 1.7 to 2.1 s, cool is 1.0 to 2.2 s, and bad is 0.5
 				// to 2.4 s. A tap outside all of them leaves j false, so the cycle ends as a miss.
-				if (!(timecount1 < 1.7f) && !(timecount1 > 2.1f))
+				if (timecount1 >= 1.7f && timecount1 <= 2.1f)
 				{
 					Debug.Log("Perfect!");
 					source.PlayOneShot(perfect_sound, 1f);
@@ -202,7 +202,7 @@ public class tutorial_button4 : MonoBehaviour
 					perfect_c++;
 					j = true;
 				}
-				else if (!(timecount1 < 1f) && !(timecount1 > 2.2f))
+				else if (timecount1 >= 1f && timecount1 <= 2.2f)
 				{
 					Debug.Log("Cool!");
 					source.PlayOneShot(perfect_sound, 1f);
@@ -210,7 +210,7 @@ public class tutorial_button4 : MonoBehaviour
 					cool_c++;
 					j = true;
 				}
-				else if (!(timecount1 < 0.5f) && !(timecount1 > 2.4f))
+				else if (timecount1 >= 0.5f && timecount1 <= 2.4f)
 				{
 					Debug.Log("Bad!");
 					source.PlayOneShot(bad_sound, 1f);
@@ -219,14 +219,14 @@ public class tutorial_button4 : MonoBehaviour
 					j = true;
 				}
 			}
-			if (!(timecount1 < 2.5f) && !j)
+			if (timecount1 >= 2.5f && !j)
 			{
 				Debug.Log("Miss");
 				miss_c++;
 				miss.gameObject.SetActive(true);
 			}
 			// The cycle resets even after a graded tap, so there are always exactly four cycles.
-			if (!(timecount1 < 2.5f))
+			if (timecount1 >= 2.5f)
 			{
 				timecount1 = 0f;
 				i++;
@@ -276,7 +276,7 @@ public class tutorial_button4 : MonoBehaviour
 		{
 			timecount2 += Time.deltaTime;
 		}
-		if (!(timecount2 < 1.35f))
+		if (timecount2 >= 1.35f)
 		{
 			perfect.gameObject.SetActive(false);
 			cool.gameObject.SetActive(false);

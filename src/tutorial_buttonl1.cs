@@ -50,7 +50,7 @@ public class tutorial_buttonl1 : MonoBehaviour
 			{
 				// Success means the button lies within radius 3 of (-2.1, -0.21). For example, at
 				// (0, 0) the value is 4.41+0.0441 = 4.45, which is within 9.
-				if (!((button.position.x + 2.1f) * (button.position.x + 2.1f) + (button.position.y + 0.21f) * (button.position.y + 0.21f) > 9f))
+				if ((button.position.x + 2.1f) * (button.position.x + 2.1f) + (button.position.y + 0.21f) * (button.position.y + 0.21f) <= 9f)
 				{
 					leafl1.gameObject.SetActive(true);
 					leafl2.gameObject.SetActive(true);

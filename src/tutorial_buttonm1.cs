@@ -57,7 +57,7 @@ public class tutorial_buttonm1  : MonoBehaviour
 					
 					// Squared distance to (-2.1, -0.21) is compared with 9, a radius of 3; for
 					// example a drop at (0.9, -0.21) gives 9 and still counts.
-					if((button.position.x+2.1f)*(button.position.x+2.1f)+(button.position.y+0.21f)*(button.position.y+0.21f)>9==false){
+					if((button.position.x+2.1f)*(button.position.x+2.1f)+(button.position.y+0.21f)*(button.position.y+0.21f)<=9){
 						leafm1.gameObject.SetActive(true);
 						leafm2.gameObject.SetActive(true);
 						leafm3.gameObject.SetActive(true);

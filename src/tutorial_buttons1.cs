@@ -57,7 +57,7 @@ public class tutorial_buttons1  : MonoBehaviour
 				{
 					// Inside the circle means squared distance 9 or less; for example (-2.1, 2.79)
 					// lies exactly on its edge.
-					if((button.position.x+2.1f)*(button.position.x+2.1f)+(button.position.y+0.21f)*(button.position.y+0.21f)>9==false){
+					if((button.position.x+2.1f)*(button.position.x+2.1f)+(button.position.y+0.21f)*(button.position.y+0.21f)<=9){
 						leafs1.gameObject.SetActive(true);
 						leafs2.gameObject.SetActive(true);
 						leafs3.gameObject.SetActive(true);

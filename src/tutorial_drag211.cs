@@ -45,11 +45,11 @@ public class tutorial_drag211  : MonoBehaviour
 				if(Input.GetMouseButtonUp(0))
 				{
 					// Right target is (2.98, -0.67) with squared radius 4.5, about 2.12.
-					if((lava.position.x-2.98f)*(lava.position.x-2.98f)+(lava.position.y+0.67f)*(lava.position.y+0.67f)>4.5f==false){
+					if((lava.position.x-2.98f)*(lava.position.x-2.98f)+(lava.position.y+0.67f)*(lava.position.y+0.67f)<=4.5f){
 						first.position = lava.position;
 						tutorial21.tutorial = 2;
 					}
-					else if((lava.position.x+2.81f)*(lava.position.x+2.81f)+(lava.position.y+0.66f)*(lava.position.y+0.66f)>4.5f==false){
+					else if((lava.position.x+2.81f)*(lava.position.x+2.81f)+(lava.position.y+0.66f)*(lava.position.y+0.66f)<=4.5f){
 						first.position = lava.position;
 					}
 					else{

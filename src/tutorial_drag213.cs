@@ -46,11 +46,11 @@ public class tutorial_drag213  : MonoBehaviour
 					// either way.
 					source.PlayOneShot(button_sound);
 					// Right circle (2.98, -0.67), squared radius 4.5, moves the step on.
-					if((lava.position.x-2.98f)*(lava.position.x-2.98f)+(lava.position.y+0.67f)*(lava.position.y+0.67f)>4.5f==false){
+					if((lava.position.x-2.98f)*(lava.position.x-2.98f)+(lava.position.y+0.67f)*(lava.position.y+0.67f)<=4.5f){
 						first.position = lava.position;
 						tutorial21.tutorial = 4;
 					}
-					else if((lava.position.x+2.81f)*(lava.position.x+2.81f)+(lava.position.y+0.66f)*(lava.position.y+0.66f)>4.5f==false){
+					else if((lava.position.x+2.81f)*(lava.position.x+2.81f)+(lava.position.y+0.66f)*(lava.position.y+0.66f)<=4.5f){
 						first.position = lava.position;
 					}
 					else{

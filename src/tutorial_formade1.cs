@@ -52,7 +52,7 @@ public class tutorial_formade1  : MonoBehaviour
 				if(Input.GetMouseButtonUp(0))
 				{
 					// check2 makes the trigger fire only once, even if the piece is dropped again.
-					if((button.position.x+2.1f)*(button.position.x+2.1f)+(button.position.y+0.21f)*(button.position.y+0.21f)>9==false && check2==false){
+					if((button.position.x+2.1f)*(button.position.x+2.1f)+(button.position.y+0.21f)*(button.position.y+0.21f)<=9 && check2==false){
 						formadeanim.SetTrigger("powder");
 						check2 = true;
 						tutorial1.tutorial = 2;
