@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Design job 20: both screen fits keep the view 14 units wide, here on a 1920 x 1080 screen.
+// Both screen fits keep the view 14 units wide, here on a 1920 x 1080 screen.
 public class ScreenTests
 {
 	[Fact]
